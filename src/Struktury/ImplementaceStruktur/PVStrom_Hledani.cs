@@ -57,16 +57,14 @@ namespace DiplomovaPrace.ImplementaceStruktur
                 return;
 
             //kontrola zda node leží v danem intervalu a pripadne vlozeni do pole
-            if (prvek.X.CompareTo(xMin) >= 0 && prvek.X.CompareTo(xMax) < 1 && prvek.Y.CompareTo(yMax) < 0)
+            if (prvek.X.CompareTo(xMin) >= 0 && prvek.X.CompareTo(xMax) < 1 && prvek.Y.CompareTo(yMax) <= 0)
             {
-                // The upper Y bound is strict while the X bounds include their edges, so a point
-                // exactly on yMax is left out.
                 polePrvku.Add(prvek.Data);
             }
 
-            // Left is searched only when the median lies above xMin, and right only when it is at
-            // most xMax, so both are searched when the median falls inside the range.
-            if (prvek.Median.CompareTo(xMin) > 0)
+            // Left (X up to the median) is searched when the median is at least xMin, and right
+            // only when it is at most xMax, so both are searched when the median falls inside the range.
+            if (prvek.Median.CompareTo(xMin) >= 0)
             {
                 if (prvek.LevyPotomek != null) rekurzIntervalHledani(xMin, xMax, yMin, yMax, prvek.LevyPotomek as PVSPrvek<Souradnice>, ref polePrvku);
             }

@@ -70,7 +70,7 @@ namespace DiplomovaPrace.ImplementaceStruktur
                 {
                     if (prvek.LevyPotomek != null) rekurzIntervalHledani(xMin, xMax, yMin, yMax, (_2DSPrvek<Souradnice>)prvek.LevyPotomek, ref polePrvku);
                 }
-                if (prvek.X.CompareTo(xMax) < 0)
+                if (prvek.X.CompareTo(xMax) <= 0)
                 {
                     if (prvek.PravyPotomek != null) rekurzIntervalHledani(xMin, xMax, yMin, yMax, (_2DSPrvek<Souradnice>)prvek.PravyPotomek, ref polePrvku);
                 }
@@ -81,10 +81,50 @@ namespace DiplomovaPrace.ImplementaceStruktur
                 {
                     if (prvek.LevyPotomek != null) rekurzIntervalHledani(xMin, xMax, yMin, yMax, (_2DSPrvek<Souradnice>)prvek.LevyPotomek, ref polePrvku);
                 }
-                if (prvek.Y.CompareTo(yMax) < 0)
+                if (prvek.Y.CompareTo(yMax) <= 0)
                 {
                     if (prvek.PravyPotomek != null) rekurzIntervalHledani(xMin, xMax, yMin, yMax, (_2DSPrvek<Souradnice>)prvek.PravyPotomek, ref polePrvku);
                 }
+            }
+        }
+
+        public IEnumerable<Souradnice> IntervalHledani(float kX, float kY, float radius)
+        {
+            // Unlike the rectangle search, an empty tree gives null rather than an empty list.
+            if (IsEmpty())
+                return null;
+            var polePrvku = new List<Souradnice>();
+            
+            rekurzIntervalHledani(kX,kY,Koren as _2DSPrvek<Souradnice>,radius,ref polePrvku);
+            return polePrvku;
+        }
+
+        private void rekurzIntervalHledani(float kX, float kY, _2DSPrvek<Souradnice> prvek,
+            float radius, ref List<Souradnice> polePrvku)
+        {
+            if (prvek == null || prvek.Data == null)
+            {
+                return;
+            }
+            // Squared distance minus squared radius; zero or below means the point lies inside or
+            // on the circle.
+            double pod = Math.Pow(((float) prvek.X-kX),2) + Math.Pow(((float) prvek.Y-kY),2) - Math.Pow(radius,2);
+            if (pod <= 0)
+                polePrvku.Add(prvek.Data);
+            // Prunes using the circle's bounding box on the split axis.
+            if (prvek.Uroven%2 == 0)
+            {
+                if (prvek.X.CompareTo(kX-radius) > 0)
+                    rekurzIntervalHledani(kX,kY,(_2DSPrvek<Souradnice>)prvek.LevyPotomek,radius,ref polePrvku);
+                if (prvek.X.CompareTo(kX+radius) < 0)
+                    rekurzIntervalHledani(kX,kY,(_2DSPrvek<Souradnice>)prvek.PravyPotomek, radius,ref polePrvku);
+            }
+            else
+            {
+                if (prvek.Y.CompareTo(kY-radius) > 0)
+                    rekurzIntervalHledani(kX, kY, (_2DSPrvek<Souradnice>)prvek.LevyPotomek, radius, ref polePrvku);
+                if (prvek.Y.CompareTo(kY+radius) < 0)
+                    rekurzIntervalHledani(kX, kY, (_2DSPrvek<Souradnice>)prvek.PravyPotomek, radius, ref polePrvku);
             }
         }
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using DiplomovaPrace.BinarniStromStruktura;
@@ -165,6 +165,15 @@ namespace DiplomovaPrace.PVStromStruktura
             // After an ascending sort by Y, the last element has the highest Y; ties keep an order
             // the sort does not fix.
             return pomPole[pomPole.Count - 1];
+        }
+        /// <summary>
+        /// Seradi pole podle X a vrati X prostredniho prvku
+        /// </summary>
+        private IComparable getMedian(List<T> pole)
+        {
+            cmpK = CmpX;
+            pole.Sort(new ElementComparer(cmpK));
+            return pole[pole.Count / 2].VratX();
         }
         /// <summary>
         /// Usporadani daneho pole podle souradnicove roviny k

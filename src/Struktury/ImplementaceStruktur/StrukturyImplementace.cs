@@ -79,6 +79,7 @@ namespace DiplomovaPrace.ImplementaceStruktur
 
             // Each case builds the structure inside the stopwatch, so cas holds only construction
             // time in milliseconds, and Reset lets the next operation start from zero.
+            if (typ >= 1 && typ <= 3) TypStromu = typ;
             switch (typ)
             {
                 case 1:
