@@ -186,7 +186,7 @@ namespace DiplomovaPrace
                         // it.
                         bt.Name = (i * Group.OrderOfMatches.GetLength(0) + j) + "button";
                         bt.Text = (i + 1) + ".kolo";
-                        bt.Location = new Point(12 + j * 77, 270 + i * 25);
+                        bt.Location = new Point(12 + j * 77, lv_group.Bottom + 6 + i * 25);
                         bt.Size = new Size(75, 23);
                         bt.Click += new System.EventHandler(RoundBt_Click);
                         Controls.Add(bt);
@@ -201,7 +201,7 @@ namespace DiplomovaPrace
                             Button bt = new Button();
                             bt.Name = "button" + i;
                             bt.Text = Group.OrderOfMatches[i, j - 1];
-                            bt.Location = new Point(12 + (j - 1) * 77, 270 + i * 25);
+                            bt.Location = new Point(12 + (j - 1) * 77, lv_group.Bottom + 6 + i * 25);
                             bt.Size = new Size(75, 23);
                             bt.MouseDown += new System.Windows.Forms.MouseEventHandler(MatchBt_Click);
                             Controls.Add(bt);
@@ -211,7 +211,7 @@ namespace DiplomovaPrace
                             Button bt = new Button();
                             bt.Name = "button" + i;
                             bt.Text = Group.OrderOfMatches[i, j - 1];
-                            bt.Location = new Point(12 + j * 77, 270 + i * 25);
+                            bt.Location = new Point(12 + j * 77, lv_group.Bottom + 6 + i * 25);
                             bt.Size = new Size(75, 23);
                             bt.MouseDown += new System.Windows.Forms.MouseEventHandler(MatchBt_Click);
                             Controls.Add(bt);
@@ -332,9 +332,8 @@ namespace DiplomovaPrace
                     }
 
                     Match m = Group.Rows[lineUp[0] - 1].Matches[lineUp[1] - 1];
-                    // A result can be entered only after a line-up has been set for at least one
-                    // side.
-                    if (m.HomePlayers.Count == 0 && m.AwayPlayers.Count == 0)
+                    // A result can be entered only after the line-ups of both sides have been set.
+                    if (m.HomePlayers.Count == 0 || m.AwayPlayers.Count == 0)
                     {
                         ArgumentNullException n = new ArgumentNullException("Nejdříve se musí nastavit pořadí hráčů");
                         throw n;
@@ -371,12 +370,11 @@ namespace DiplomovaPrace
 
         private void bt_results_Click(object sender, EventArgs e)
         {
-            Pdf.CreatePDFGroupTable(Group, lv_group, "Výsledná tabulka");
-            MessageBox.Show("Výsledná tabulka vytvořena", "Tisk tabulky", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            // The sort happens after the PDF is written, so the printed table keeps the previous
-            // row order and only the form shows the ranking.
+            // The ranking is sorted and shown first, so the printed table has the final order.
             Group.Rows.Sort(new SortByPoints());
             ViewOfGroup();
+            Pdf.CreatePDFGroupTable(Group, lv_group, "Výsledná tabulka");
+            MessageBox.Show("Výsledná tabulka vytvořena", "Tisk tabulky", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>

@@ -167,10 +167,11 @@ namespace DiplomovaPrace
         /// <param name="e">eventArgs</param>
         private void bt_ok_Click(object sender, EventArgs e)
         {
-            // The button's DialogResult closes the form, so FormClosing runs right after this.
+            // Setting DialogResult closes the form, so FormClosing runs right after this.
             // Closing through Cancel or the window frame leaves confirm false and skips the
             // checks.
             confirm = true;
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

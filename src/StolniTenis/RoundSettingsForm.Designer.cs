@@ -592,7 +592,6 @@ namespace DiplomovaPrace
             // 
             // bt_ok
             // 
-            this.bt_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bt_ok.Location = new System.Drawing.Point(19, 363);
             this.bt_ok.Name = "bt_ok";
             this.bt_ok.Size = new System.Drawing.Size(136, 23);

@@ -346,12 +346,12 @@ namespace DiplomovaPrace
         }
 
         /// <summary>
-        /// Only raises the flag. Because the button's DialogResult is OK, the form then starts
-        /// closing, and the actual saving happens in FormClosing.
+        /// Raises the flag, then closes the form with OK; the actual saving happens in FormClosing.
         /// </summary>
         private void bt_ok_Click(object sender, EventArgs e) // potvrzení hodnot
         {
             confirm = true;
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

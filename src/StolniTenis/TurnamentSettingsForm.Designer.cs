@@ -72,7 +72,6 @@ namespace DiplomovaPrace
             // 
             // bt_OK
             // 
-            this.bt_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bt_OK.Location = new System.Drawing.Point(15, 96);
             this.bt_OK.Name = "bt_OK";
             this.bt_OK.Size = new System.Drawing.Size(75, 23);

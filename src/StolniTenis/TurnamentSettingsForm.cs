@@ -61,6 +61,7 @@ namespace DiplomovaPrace
         private void bt_OK_Click(object sender, EventArgs e)
         {
             confirm = true;
+            DialogResult = DialogResult.OK;
         }
 
         private void TurnamentSettingsForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -160,17 +160,11 @@ namespace DiplomovaPrace.Tests.Struktury
             prvek<TextBox>("textBoxPocet").Text = "5";
             prvek<TextBox>("textBoxOblasti").Text = "10";
 
-            // the error message box is closed as soon as it shows
-            var casovac = new Timer { Interval = 200 };
-            string zprava = null;
-            casovac.Tick += (s, e) =>
-            {
-                foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList()) { zprava = okno.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Length > 20); okno.Close(); }
-            };
-            casovac.Start();
             dialog.DialogResult = DialogResult.OK;
-            typeof(TestDialog).GetMethod("buttonTestuj_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-            casovac.Stop();
+            // the error message box is closed as soon as it shows
+            List<string> zpravy = Okna.ZavirejZpravy(() => typeof(TestDialog).GetMethod("buttonTestuj_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty }));
+
+            Assert.Contains("Před testováním struktur je nutné, alespoň jednu strukturu naplnit.", zpravy);
 
             Assert.Equal(DialogResult.None, dialog.DialogResult);
             Assert.Empty(dialog.VratStruktury());
