@@ -157,6 +157,8 @@ namespace DiplomovaPrace
             }
             // PopisCinnosti is the index into Název, Zkratka, Žádný, so it must stay in 0..2.
             popisHranyComboBox.SelectedIndex = nastaveni.PopisCinnosti;
+            // The picker starts at the project's start date, so closing keeps it unchanged.
+            if (graf.ZacatekProjektu >= dateTimePicker.MinDate) dateTimePicker.Value = graf.ZacatekProjektu;
             // The combo assignments above also raise their SelectedIndexChanged handlers. Those
             // handlers write the same values back to the settings and repaint.
             vzhledPanel.Invalidate();

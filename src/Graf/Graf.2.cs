@@ -350,6 +350,7 @@ namespace DiplomovaPrace
             // already empty.
             this.vrcholy[index] = null;
             this.vrcholy.RemoveAt(index);
+            pocetVrcholu--;
             return 0;
         }
 
@@ -796,9 +797,9 @@ namespace DiplomovaPrace
                         // 36/36 = 1. Variances add along the path that sets the maximum.
                         predchudce.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
 
-                        // Holds the value of the last relaxation made. With one end vertex that is
-                        // handled last, this is the project length.
-                        doba = predchudce.Vrchol.MinimalniCas;
+                        // Keeps the largest earliest time reached, which is the end vertex's time,
+                        // the project length.
+                        doba = Math.Max(doba, predchudce.Vrchol.MinimalniCas);
                     }
                 }
 
@@ -897,7 +898,7 @@ namespace DiplomovaPrace
                         predchudce.Vrchol.MinimalniCas = start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni;
                         predchudce.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
 
-                        doba = predchudce.Vrchol.MinimalniCas;
+                        doba = Math.Max(doba, predchudce.Vrchol.MinimalniCas);
                     }
                 }
 
@@ -1659,32 +1660,11 @@ namespace DiplomovaPrace
 
                     //ctani dalsich uzlu
                 }
-                //obnov stav podle prvniho uzlu je to mozne s predchudci
-
-                if (aktualniVrchol.PocetPredchudcu > 0)
-                {
-                    Hrana hrana = ((Hrana)prastromReseni.predchudci[aktualniVrchol.IndexPrvnihoPredchudce]);
-                    for (int i = 0; i < hrana.Data.poleHran.Length; i++)
-                    {
-                        Hrana pom = new Hrana(hrana.Data.PoleHran[i].Vrchol1, hrana.Data.PoleHran[i].Vrchol2);
-                        pom = (Hrana)this.naslednici[this.naslednici.Najdi(pom, 0)];
-
-                        if (pom.Data.zdrojeHrany.Count > 0)
-                        {
-                            foreach (ZdrojHrany z in pom.Data.zdrojeHrany)
-                            {
-                                Zdroj zdroj = new Zdroj();
-                                zdroj.Nazev = z.Nazev;
-                                Int32 indexZdroje = zdroje.Najdi(zdroj, 0);
-                                zdroj = ((Zdroj)zdroje[zdroje.Najdi(zdroj, 0)]);
-                                if (!zdroj.Obnovitelnost)
-                                {
-                                    zdroj.AktualniKapacita += z.Spotreba;
-                                }
-                            }
-                        }
-                    }
-                }
+                // Only copies of the resources were consumed, so nothing is given back to the
+                // project's own resources. The subproblems left their times on the vertices, so
+                // the project's times are computed again.
+                AlgoritmusTopologickehoUsporadani(true);
+                AlgoritmusTopologickehoUsporadani2();
                 this.VypocitejSouradnice(prastromReseni, parametry);
                 parametry.progress = 200 - 1;
             }

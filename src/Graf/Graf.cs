@@ -68,56 +68,6 @@ namespace DiplomovaPrace {
 		}
 	}
 
-	public class ApiGdi
-	{
-		[System.Runtime.InteropServices.
-		DllImport("gdi32.dll")]
-		public static extern bool LineTo(IntPtr HDC,int x,int y);
-
-		[System.Runtime.InteropServices.
-		 DllImport("gdi32.dll")]
-		public static extern int SetROP2(IntPtr HDC, int drawMode);
-
-		[System.Runtime.InteropServices.
-		DllImport("gdi32.dll")]
-		public static extern bool MoveToEx(IntPtr HDC,int x,int y,IntPtr lpPoint);
-		
-		[System.Runtime.InteropServices.
-		DllImport("gdi32.dll")]
-		public static extern bool Ellipse(IntPtr HDC,int nLeftRect, int nTopRect, int nRightRect, 
-										int nBottomRect); 
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern void Rectangle(IntPtr HDC, int X1, int Y1, int X2, int Y2);
-		
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern IntPtr GetStockObject(int brStyle);
-
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern IntPtr CreatePen(int enPenStyle,int nWidth,int crColor);
-
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern bool DeleteObject(IntPtr hObject);
-
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern IntPtr SelectObject(IntPtr HDC,IntPtr hObject);
-
-		[System.Runtime.InteropServices.
-			DllImport("gdi32.dll")]
-		public static extern IntPtr CreateSolidBrush(int crColor);
-		
-		/// <summary>
-		/// Packs the bytes as 0x00BBGGRR, the GDI COLORREF order, with red in the low byte. For
-		/// example, RGB(255,0,0) = 255 and RGB(0,0,255) = 16711680.
-		/// </summary>
-		public static int RGB(byte r, byte g, byte b)
-		{ return (((int)r) | ((int)g) << 8 | ((int)b) << 16); }
-	}
-
 	public class DataHrana
 	{
 		private double rC = 0;

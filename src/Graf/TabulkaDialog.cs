@@ -60,6 +60,7 @@ namespace DiplomovaPrace
         public TabulkaDialog(Graf graf, int posledniKlic)
         {
             this.graf = graf;
+            this.posledniKlic = posledniKlic;
             InitializeComponent();
         }
 

@@ -277,12 +277,12 @@ namespace DiplomovaPrace
         public void KresliXorUzel(Graphics g, SolidBrush s, int velikost)
         {
             IntPtr myHdc = g.GetHdc();
-            IntPtr penStyle = ApiGdi.CreatePen((int)ApiGdi.PenStyle.Solid, 2, ApiGdi.RGB(0, 0, 255));
+            IntPtr penStyle = ApiGdi.CreatePen(ApiGdi.PS_SOLID, 2, ApiGdi.RGB(0, 0, 255));
             IntPtr oldPen = ApiGdi.SelectObject(myHdc, penStyle);
             IntPtr brush = ApiGdi.CreateSolidBrush(ApiGdi.RGB(140, 0, 0));
             IntPtr oldBrush = ApiGdi.SelectObject(myHdc, brush);
 
-            int updatedOldRop = ApiGdi.SetROP2(myHdc, (int)ApiGdi.BinaryRasterOperations.R2_NOTXORPEN);
+            int updatedOldRop = ApiGdi.SetROP2(myHdc, ApiGdi.R2_NOTXORPEN);
             ApiGdi.Ellipse(myHdc, this.souradniceX - velikost, this.souradniceY - velikost,
                 this.souradniceX + velikost, this.souradniceY + velikost);
             // The original pen, brush and raster mode are restored before the created objects are

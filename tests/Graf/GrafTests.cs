@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DiplomovaPrace.Tests.Graf
+{
+    public class GrafTests
+    {
+        private static Hrana hrana(string z, string @do, string nazev, double doba, double a = 0, double m = 0, double b = 0)
+        {
+            Hrana h = new Hrana(new KlicVrchol(z), new KlicVrchol(@do));
+            h.Data.Nazev = nazev;
+            h.Data.Zkratka = nazev;
+            h.Data.Ohodnoceni = doba;
+            h.Data.A = a; h.Data.M = m; h.Data.B = b;
+            return h;
+        }
+
+        /// <summary>Start V0001, end V0004: A 1-2 (3), B 1-3 (2), C 2-4 (4), D 3-4 (1); critical A, C = 7.</summary>
+        internal static DiplomovaPrace.Graf sit(DiplomovaPrace.Graf graf, string typ = "CPM")
+        {
+            graf.Init();
+            graf.Nazev = "Ukazka";
+            graf.TypOhodnoceniHran = typ;
+            for (int i = 1; i <= 4; i++)
+                Assert.Equal(0, graf.VlozVrchol(new Vrchol("V000" + i, "Uzel " + i, 0, 0) { SouradniceX = 70 * i, SouradniceY = 70 }));
+            foreach (Hrana h in new[] { hrana("V0001", "V0002", "A", 3, 2, 3, 4), hrana("V0001", "V0003", "B", 2, 1, 2, 9), hrana("V0002", "V0004", "C", 4, 1, 4, 13), hrana("V0003", "V0004", "D", 1, 1, 1, 1) })
+                Assert.Equal(0, graf.VlozHranu(h));
+            return graf;
+        }
+
+        internal static Hrana najdi(DiplomovaPrace.Graf graf, string z, string @do) =>
+            (Hrana)graf.naslednici[graf.naslednici.Najdi(new Hrana(new KlicVrchol(z), new KlicVrchol(@do)), 0)];
+
+        internal static Vrchol uzel(DiplomovaPrace.Graf graf, string klic) => (Vrchol)graf.vrcholy[graf.vrcholy.Najdi(new Vrchol(klic), 0)];
+
+        [Fact]
+        public void ProjektSeZdrojiSeUloziANacteZnovu()
+        {
+            var graf = sit(new DiplomovaPrace.Graf());
+            graf.VlozZdroj(new Zdroj("Delnici", 5, 5, true) { Cena = 120.5 });
+            Assert.Equal(0, najdi(graf, "V0001", "V0002").PridejZdroj(new ZdrojHrany("Delnici", 2)));
+            Assert.Equal(1, najdi(graf, "V0001", "V0002").PridejZdroj(new ZdrojHrany("Delnici", 3)));
+            najdi(graf, "V0003", "V0004").Data.Typ = TypHrany.Fiktivni;
+
+            string soubor = Path.GetTempFileName();
+            using (var sw = new StreamWriter(soubor)) graf.UlozDoSouboru(sw);
+            var textovy = new DiplomovaPrace.Graf();
+            using (var sr = new StreamReader(soubor)) textovy.NactiZeSouboru(sr);
+            using (var bw = new BinaryWriter(File.Create(soubor))) graf.UlozDoSouboru(bw);
+            var binarni = new DiplomovaPrace.Graf();
+            using (var br = new BinaryReader(File.OpenRead(soubor))) binarni.NactiZeSouboru(br);
+            File.Delete(soubor);
+
+            foreach (var nacteny in new[] { textovy, binarni })
+            {
+                Assert.Equal("Ukazka", nacteny.Nazev);
+                Assert.Equal(4, nacteny.vrcholy.Count);
+                Assert.Equal(new[] { "A", "B", "C", "D" }, nacteny.naslednici.Cast<Hrana>().Select(h => h.Data.Nazev).OrderBy(n => n));
+                Hrana a = najdi(nacteny, "V0001", "V0002");
+                Assert.Equal(3, a.Data.Ohodnoceni);
+                Assert.Equal(4, a.Data.B);
+                Assert.Equal("Delnici", ((ZdrojHrany)a.Data.zdrojeHrany[0]).Nazev);
+                Assert.Equal(2, ((ZdrojHrany)a.Data.zdrojeHrany[0]).Spotreba);
+                Assert.Equal(TypHrany.Fiktivni, najdi(nacteny, "V0003", "V0004").Data.Typ);
+                Assert.Equal(120.5, ((Zdroj)nacteny.zdroje[0]).Cena);
+                Assert.Equal(4, nacteny.predchudci.Count);
+            }
+        }
+
+        [Fact]
+        public void DvaPruchodyDavajiCasyARezervy()
+        {
+            var graf = sit(new DiplomovaPrace.Graf());
+            // the end vertex's time, not the last relaxation (D sets V0004 to 3 after C set it to 7)
+            Assert.Equal(7, graf.AlgoritmusTopologickehoUsporadani(true));
+            Assert.Equal(0, graf.AlgoritmusTopologickehoUsporadani2());
+            Assert.Equal(new[] { 0.0, 3, 2, 7 }, new[] { "V0001", "V0002", "V0003", "V0004" }.Select(k => uzel(graf, k).MinimalniCas));
+            Assert.Equal(new[] { 0.0, 3, 6, 7 }, new[] { "V0001", "V0002", "V0003", "V0004" }.Select(k => uzel(graf, k).MaximalniCas));
+            Assert.Equal(4, najdi(graf, "V0001", "V0003").Data.RC);
+            Assert.Equal(0, najdi(graf, "V0002", "V0004").Data.RC);
+            Assert.Equal(new[] { "A", "C" }, graf.kritickaCesta.Cast<Hrana>().Select(h => h.Data.Nazev).OrderBy(n => n));
+
+            graf.VlozVrchol(new Vrchol("V0005", "Navic", 0, 0));
+            // a second vertex without predecessors is refused
+            Assert.Equal(-1, graf.AlgoritmusTopologickehoUsporadani(true));
+        }
+
+        [Fact]
+        public void SeznamHranHledaAOdebiraPodleObouKlicu()
+        {
+            var seznam = new SeznamHran();
+            seznam.Add(hrana("V0002", "V0003", "X", 1));
+            seznam.Insert(0, hrana("V0001", "V0003", "Y", 1));
+            seznam.Add(hrana("V0001", "V0002", "Z", 1));
+            Assert.Equal(2, seznam.Najdi(hrana("V0001", "V0002", "", 0), 0));
+            Assert.Equal(-1, seznam.Najdi(hrana("V0003", "V0001", "", 0), 0));
+            Assert.Equal(1, seznam.OdeberHranu(hrana("V0003", "V0002", "", 0)));
+            Assert.Equal(0, seznam.OdeberHranu(hrana("V0001", "V0003", "", 0)));
+            Assert.Equal(new[] { "X", "Z" }, seznam.Cast<Hrana>().Select(h => h.Data.Nazev));
+            seznam.Sort();
+            Assert.Equal(1, seznam.Najdi(hrana("V0002", "V0003", "", 0), 0));
+        }
+
+        [Fact]
+        public void NovyUzelDostaneDalsiKlicAOdebraniSnizPocet()
+        {
+            var graf = sit(new DiplomovaPrace.Graf());
+            var dialog = new TabulkaDialog(graf, 5);
+            var casovac = new Timer { Interval = 200 };
+            casovac.Tick += (s, e) => { foreach (var d in Application.OpenForms.OfType<VrcholDialog>().ToList()) ((Button)d.AcceptButton).PerformClick(); };
+            casovac.Start();
+            typeof(TabulkaDialog).GetMethod("button1_Click_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            casovac.Stop();
+            Assert.Equal("V0005", uzel(graf, "V0005").Klic.GetKlic());
+            Assert.Equal(6, dialog.PosledniKlic);
+            Assert.Equal(5, graf.PocetVrcholu);
+
+            Assert.Equal(0, graf.OdeberVrchol(uzel(graf, "V0003")));
+            Assert.Equal(4, graf.PocetVrcholu);
+            Assert.Equal(2, graf.naslednici.Count);
+        }
+
+        [Fact]
+        public void NastaveniVzhleduNemeniZacatekProjektu()
+        {
+            var graf = sit(new DiplomovaPrace.Graf());
+            graf.ZacatekProjektu = new DateTime(2024, 1, 8);
+            var dialog = new DialogVzhledVrcholHrana(graf) { Nastaveni = new NastaveniVzhled() };
+            dialog.Show();
+            dialog.Close();
+            Assert.Equal(new DateTime(2024, 1, 8), graf.ZacatekProjektu.Date);
+        }
+    }
+}
