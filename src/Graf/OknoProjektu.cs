@@ -337,7 +337,7 @@ namespace DiplomovaPrace
 			{
 				graf.NajdiNejblizsiUzel(e.X, e.Y, nastaveni);
 				if (graf.NejblizsiUzel == null) graf.NajdiNejblizsiHranu(e.X, e.Y, nastaveni);
-				else graf.NajdiNejblizsiHranu(-1000, -1000, nastaveni);
+				else graf.NejblizsiHrana = null;
 			}
 			grafPanel.Invalidate();
 		}
