@@ -208,7 +208,6 @@ namespace DiplomovaPrace
             // 
             // buttonTestuj
             // 
-            this.buttonTestuj.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonTestuj.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.buttonTestuj.ForeColor = System.Drawing.Color.Green;
             this.buttonTestuj.Location = new System.Drawing.Point(280, 182);
@@ -221,7 +220,6 @@ namespace DiplomovaPrace
             // 
             // buttonTestujKomplet
             // 
-            this.buttonTestujKomplet.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonTestujKomplet.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.buttonTestujKomplet.ForeColor = System.Drawing.Color.Green;
             this.buttonTestujKomplet.Location = new System.Drawing.Point(280, 211);

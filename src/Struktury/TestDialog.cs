@@ -158,12 +158,15 @@ namespace DiplomovaPrace
             if (testy.Count == 0 || struktury.Count == 0)
             {
                 chybaDialog("Nevybrali jste žádnou strukturu, či databázi nebo test!");
+                return;
             }
 
            
 
             if (checkBoxExport.Checked)
                 nactiCestuSouboru();
+            else
+                DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -227,8 +230,9 @@ namespace DiplomovaPrace
                             "Chyba",
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
-            // Both test buttons carry DialogResult.OK, so the form would close after the click;
-            // resetting it to None keeps the dialog open so the user can correct the input.
+            // The test buttons set DialogResult.OK only once the input is valid (under Mono a
+            // button's own DialogResult would close the form before its Click handler runs);
+            // None keeps the dialog open so the user can correct the input.
             DialogResult = DialogResult.None;
         }
 
@@ -253,6 +257,7 @@ namespace DiplomovaPrace
             if (DialogResult.OK == saveFileDialog1.ShowDialog())
             {
                 this.Export = saveFileDialog1.FileName;
+                DialogResult = System.Windows.Forms.DialogResult.OK;
 
             }
             else

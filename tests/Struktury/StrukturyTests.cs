@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,11 +19,13 @@ namespace DiplomovaPrace.Tests.Struktury
     {
         static StrukturyTests()
         {
-            // the settings that App.config ships, as Program.Main hands them on
+            // the settings that App.config ships, as Program.Main hands them on, MS SQL pointed at the
+            // stand-in started here on a free port
+            int port = SqlServer.Program.Spust(0, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OracleData"));
             var pripojeni = new ConnectionStringSettingsCollection
             {
                 new ConnectionStringSettings("oracl", "Data Source=OracleData;User Id=diplomka;Password=diplomka"),
-                new ConnectionStringSettings("mssql", "Data Source=127.0.0.1;Initial Catalog=diplomka;Integrated Security=True;Connect Timeout=3")
+                new ConnectionStringSettings("mssql", "Data Source=127.0.0.1," + port + ";Initial Catalog=diplomka;User ID=diplomka;Password=diplomka;Connect Timeout=3")
             };
             var nastaveni = new NameValueCollection { { "Table_oracl", "ZARIZENI" }, { "Table_msql", "ZARIZENI" }, { "SRID_oracl", "NULL" }, { "SRID_mssql", "NULL" } };
             NastaveniAplikace.NastavAtributy(pripojeni, nastaveni);
@@ -102,6 +105,31 @@ namespace DiplomovaPrace.Tests.Struktury
         }
 
         [Fact]
+        public void MsSqlOdpovidaJakoProchazeniTabulky()
+        {
+            var tabulka = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OracleData", "ZARIZENI.csv")).Skip(1).Select(r => r.Split(';'))
+                .Select(r => (Id: int.Parse(r[0]), X: float.Parse(r[5], CultureInfo.InvariantCulture), Y: float.Parse(r[6], CultureInfo.InvariantCulture))).ToList();
+            var databaze = new DatabazeImplementace();
+            Assert.Equal("MS SQL databáze je aktivní.", databaze.Aktivuj(2));
+            Assert.Equal(tabulka.Count, databaze.VratPocetZaznamu());
+            Assert.Equal(tabulka, databaze.VratVsechnyPrvky().Select(p => (p.Id, p.GPS.X, p.GPS.Y)));
+
+            // the rectangle's edges lie on points; it arrives as (Left, Bottom, Right, Top), Bottom being the larger Y
+            var a = tabulka[10];
+            var b = tabulka[900];
+            float x1 = Math.Min(a.X, b.X), x2 = Math.Max(a.X, b.X), y1 = Math.Min(a.Y, b.Y), y2 = Math.Max(a.Y, b.Y);
+            Assert.Equal(tabulka.Where(p => p.X >= x1 && p.X <= x2 && p.Y >= y1 && p.Y <= y2).Select(p => p.Id), id(databaze.VyhledejInterval(x1, y2, x2, y1)));
+
+            // a circle around a point of the table
+            float r = 0.05f;
+            Assert.Equal(tabulka.Where(p => Math.Pow(p.X - a.X, 2) + Math.Pow(p.Y - a.Y, 2) <= Math.Pow(r, 2)).Select(p => p.Id), id(databaze.VyhledejInterval(a.X, a.Y, r)));
+
+            Souradnice nejblizsi = databaze.VyhledejNejblizsi(b.X + 0.0001f, b.Y);
+            Assert.Equal(b.Id, nejblizsi.Id);
+            Assert.Equal(25, databaze.VyberNahodnePrvky(25).Select(p => p.Id).Distinct().Count());
+        }
+
+        [Fact]
         public void ExportZapiseListySHodnotami()
         {
             string cesta = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid() + ".xls");
@@ -126,7 +154,7 @@ namespace DiplomovaPrace.Tests.Struktury
         {
             var struktury = new StrukturyImplementace(1, prvkyOracle());
             var databaze = new DatabazeImplementace();
-            var vybrane = new List<short> { 1, 2, 3, 4 };
+            var vybrane = new List<short> { 1, 2, 3, 4, 5 };
             foreach (int interval in new[] { 1, 2, 3, 4 })
             {
                 var testy = interval == 1 ? new List<short> { 1, 2, 3 } : new List<short> { 3 };
@@ -135,7 +163,7 @@ namespace DiplomovaPrace.Tests.Struktury
                 List<string> radky = provedene.ProvedTestyVyhodnot();
                 foreach (Form okno in Application.OpenForms.OfType<Grafy>().ToList()) okno.Close();
 
-                foreach (string nazev in new[] { "PV strom", "2D strom", "Quad strom", "Oracle" })
+                foreach (string nazev in new[] { "PV strom", "2D strom", "Quad strom", "Oracle", "MS SQL" })
                     Assert.Equal(testy.Count, radky.Count(r => r.StartsWith(nazev + "> Prumer:")));
                 using (var soubor = File.OpenRead(cesta))
                 {
@@ -160,13 +188,21 @@ namespace DiplomovaPrace.Tests.Struktury
             prvek<TextBox>("textBoxPocet").Text = "5";
             prvek<TextBox>("textBoxOblasti").Text = "10";
 
-            dialog.DialogResult = DialogResult.OK;
-            // the error message box is closed as soon as it shows
-            List<string> zpravy = Okna.ZavirejZpravy(() => typeof(TestDialog).GetMethod("buttonTestuj_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty }));
+            List<string> zpravy = null;
+            bool zavreno = false, otevrenoPoZprave = false;
+            dialog.FormClosed += (s, e) => zavreno = true;
+            dialog.Shown += (s, e) =>
+            {
+                // "Testuj!" clicked in the shown dialog, the error message box closed as soon as it shows;
+                // then the dialog, still open, is closed by hand
+                zpravy = Okna.ZavirejZpravy(() => prvek<Button>("buttonTestuj").PerformClick());
+                otevrenoPoZprave = !zavreno;
+                dialog.Close();
+            };
+            dialog.ShowDialog();
 
+            Assert.True(otevrenoPoZprave);
             Assert.Contains("Před testováním struktur je nutné, alespoň jednu strukturu naplnit.", zpravy);
-
-            Assert.Equal(DialogResult.None, dialog.DialogResult);
             Assert.Empty(dialog.VratStruktury());
             Assert.Equal(5, dialog.PocetOpakovaniNaOblast);
         }
