@@ -66,25 +66,19 @@ namespace DiplomovaPrace
             // have at least two elements.
             int max = Math.Max(rs.NumberOfGroups[0], rs.NumberOfGroups[1]);
 
-            if (max > 1)
-            {
-                // 166 is the horizontal pitch between group boxes (183 - 17). For example, 3
-                // groups give a width of 40 + 3*166 = 538.
-                this.Width = 40 + (max) * 166;
-            }
-            else
-            {
-                this.Width = 372;
-            }
-
             if (rs.NumberOfDivisions == 1)
             {
-                // With one division, the buttons take the place of the empty second row. The
-                // height then becomes 316 + 29 + 50 = 395.
-                bt_ok.Location = new System.Drawing.Point(17, 316);
-                bt_cancel.Location = new System.Drawing.Point(183, 316);
+                // With one division, the buttons take the place of the empty second row, keeping
+                // their columns as the font scaled them. The height then becomes 316 + 29 + 50 = 395.
+                bt_ok.Top = bt_cancel.Top = 316;
                 this.Height = bt_ok.Location.Y + 29 + 50;
             }
+
+            // The designer's boxes are scaled by the font, so the width takes in the widest row's
+            // last group box (the rows share their columns) and the Cancel button, with the left
+            // margin again on the right.
+            Control last = this.Controls.Find("gb_" + Math.Max(max, 1), true)[0];
+            this.ClientSize = new System.Drawing.Size(Math.Max(last.Right, bt_cancel.Right) + gb_1.Left, this.ClientSize.Height);
 
             int groupID = 0;
             int teamID = 0;

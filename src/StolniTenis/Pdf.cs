@@ -93,6 +93,7 @@ namespace DiplomovaPrace
             // Closing the document also writes out the PDF. If this line is skipped or an
             // exception escapes before it, the file is left incomplete.
             doc.Close();
+            stream.Close();
         }
 
         /// <summary>
@@ -255,6 +256,7 @@ namespace DiplomovaPrace
             }
             doc.Add(table);
             doc.Close();
+            stream.Close();
         }
 
         /// <summary>
@@ -401,6 +403,7 @@ namespace DiplomovaPrace
             doc.Add(table2);
 
             doc.Close();
+            stream.Close();
         }
 
         /// <summary>
@@ -564,6 +567,7 @@ namespace DiplomovaPrace
             doc.Add(table);
 
             doc.Close();
+            stream.Close();
         }
 
         /// <summary>
@@ -603,6 +607,7 @@ namespace DiplomovaPrace
             doc.Add(table);
 
             doc.Close();
+            stream.Close();
         }
 
         /// <summary>

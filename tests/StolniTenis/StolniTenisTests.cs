@@ -164,10 +164,30 @@ namespace DiplomovaPrace.Tests.StolniTenis
             Pdf.CreatePDFPapers(g, 2, 1);
             var gf = new GroupForm { Group = g, GroupCaption = "Skupina 1 A 1" };
             gf.Show();
-            Okna.ZavirejZpravy(() => zavolej(gf, "bt_printTable_Click", null, EventArgs.Empty));
+            string tabulka = Path.Combine(slozka, "Tabulka po 0 zapase.pdf");
+            for (int i = 0; i < 2; i++)
+            {
+                // the same table printed again at once: the first file was left closed, and each is complete
+                Okna.ZavirejZpravy(() => zavolej(gf, "bt_printTable_Click", null, EventArgs.Empty));
+                Assert.EndsWith("%%EOF", File.ReadAllText(tabulka).TrimEnd());
+            }
             gf.Close();
-            foreach (string pdf in new[] { Path.Combine(MainForm.Folder, "Soupiky.pdf"), Path.Combine(slozka, "Papírky pro 2 kolo.pdf"), Path.Combine(slozka, "Tabulka po 0 zapase.pdf") })
+            foreach (string pdf in new[] { Path.Combine(MainForm.Folder, "Soupiky.pdf"), Path.Combine(slozka, "Papírky pro 2 kolo.pdf") })
                 Assert.True(new FileInfo(pdf).Length > 0, pdf);
+        }
+
+        [Fact]
+        public void RozlosovaniTriSkupinUkazeVsechnySkupinyITlacitka()
+        {
+            var rs = new RoundSettings(1) { NumberOfDivisions = 1, NumberOfGroups = new[] { 3, 0 }, NumberOfTeams = new int[2, 6] };
+            for (int j = 0; j < 3; j++) rs.NumberOfTeams[0, j] = 3;
+            IObjectContainer db = Db4oEmbedded.OpenFile(soubor);
+            var gsf = new GroupSettingsForm { RS = rs, Database = db };
+            gsf.Show();
+            foreach (Control c in new[] { gsf.Controls.Find("gb_3", true)[0], gsf.Controls.Find("bt_cancel", true)[0] })
+                Assert.True(c.Visible && gsf.ClientRectangle.Contains(gsf.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name);
+            gsf.Close();
+            db.Close();
         }
 
         [Fact]
