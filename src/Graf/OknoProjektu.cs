@@ -211,6 +211,11 @@ namespace DiplomovaPrace
 			if (vlakno.IsAlive || (parametry.progress != 199 && parametry.chybaAlgoritmu == 0)) return;
 			casovac.Stop();
 			grafPanel.Invalidate();
+			// the panel scrolls over the whole solution tree, with the layout's margin of 70 beyond it
+			Size rozsah = Size.Empty;
+			foreach (Vrchol uzel in parametry.prastromReseni.vrcholy)
+				rozsah = new Size(Math.Max(rozsah.Width, uzel.SouradniceX + 70), Math.Max(rozsah.Height, uzel.SouradniceY + 70));
+			prastromPanel.AutoScrollMinSize = rozsah;
 			prastromPanel.Invalidate();
 			if (parametry.chybaAlgoritmu == 1)
 			{
@@ -306,6 +311,7 @@ namespace DiplomovaPrace
 
 		private void prastromPanel_Paint(object sender, PaintEventArgs e)
 		{
+			e.Graphics.TranslateTransform(prastromPanel.AutoScrollPosition.X, prastromPanel.AutoScrollPosition.Y);
 			if (parametry != null && !BaBBezi) parametry.prastromReseni.Kresli(e.Graphics, nastaveni);
 		}
 
@@ -388,7 +394,7 @@ namespace DiplomovaPrace
 			grafPanel.MouseUp += grafPanel_MouseUp;
 			grafPanel.MouseMove += grafPanel_MouseMove;
 			grafPanel.DoubleClick += grafPanel_DoubleClick;
-			prastromPanel = new DoubleBufPanel { Dock = DockStyle.Bottom, Height = 200, BackColor = Color.WhiteSmoke, BorderStyle = BorderStyle.FixedSingle };
+			prastromPanel = new DoubleBufPanel { Dock = DockStyle.Bottom, Height = 200, BackColor = Color.WhiteSmoke, BorderStyle = BorderStyle.FixedSingle, AutoScroll = true };
 			prastromPanel.Paint += prastromPanel_Paint;
 			progressPanel = new Panel { Dock = DockStyle.Bottom, Height = 8 };
 			progressPanel.Paint += progressPanel_Paint;

@@ -269,7 +269,13 @@ namespace DiplomovaPrace
                         }
                         break;
                 }
-                // Loading replaces the graph contents, so both tables and the count are rebuilt.
+                // Loading replaces the graph contents, so both tables and the count are rebuilt,
+                // and new keys go on after the highest "V" + four-digit key that was loaded.
+                posledniKlic = 0;
+                int cislo;
+                foreach (Vrchol vrchol in graf.vrcholy)
+                    if (vrchol.Klic.GetKlic().Length == 5 && vrchol.Klic.GetKlic()[0] == 'V' && Int32.TryParse(vrchol.Klic.GetKlic().Substring(1), out cislo))
+                        posledniKlic = Math.Max(posledniKlic, cislo + 1);
                 VypisVypis();
                 pocetVrcholuTextBox.Text = graf.PocetVrcholu.ToString();
             }

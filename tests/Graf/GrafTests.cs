@@ -125,6 +125,31 @@ namespace DiplomovaPrace.Tests.Graf
         }
 
         [Fact]
+        public void NactenyProjektPrijmeNovyUzel()
+        {
+            var graf = sit(new DiplomovaPrace.Graf());
+            // the key counter as the main window hands it on after a new project
+            var dialog = new TabulkaDialog(graf, 0);
+            T prvek<T>(string nazev) => (T)typeof(TabulkaDialog).GetField(nazev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            void klikni(string metoda) => typeof(TabulkaDialog).GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            string soubor = Path.Combine(Path.GetTempPath(), "projekt-" + Guid.NewGuid() + ".txt");
+            prvek<SaveFileDialog>("saveFileDialog").FileName = soubor;
+            prvek<OpenFileDialog>("openFileDialog").FileName = soubor;
+            // the file dialogs and the vertex dialog are confirmed as soon as they show
+            var casovac = new Timer { Interval = 200 };
+            casovac.Tick += (s, e) => { foreach (Form d in Application.OpenForms.Cast<Form>().Where(f => f != dialog && f.AcceptButton != null).ToList()) ((Button)d.AcceptButton).PerformClick(); };
+            casovac.Start();
+            klikni("ulozitButton_Click");
+            klikni("nacistButton_Click");
+            klikni("button1_Click_1");
+            casovac.Stop();
+            File.Delete(soubor);
+
+            Assert.Equal("V0005", uzel(graf, "V0005").Klic.GetKlic());
+            Assert.Equal(5, graf.PocetVrcholu);
+        }
+
+        [Fact]
         public void NastaveniVzhleduNemeniZacatekProjektu()
         {
             var graf = sit(new DiplomovaPrace.Graf());
