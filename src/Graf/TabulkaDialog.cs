@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace DiplomovaPrace
 {
@@ -272,10 +273,9 @@ namespace DiplomovaPrace
                 // Loading replaces the graph contents, so both tables and the count are rebuilt,
                 // and new keys go on after the highest "V" + four-digit key that was loaded.
                 posledniKlic = 0;
-                int cislo;
                 foreach (Vrchol vrchol in graf.vrcholy)
-                    if (vrchol.Klic.GetKlic().Length == 5 && vrchol.Klic.GetKlic()[0] == 'V' && Int32.TryParse(vrchol.Klic.GetKlic().Substring(1), out cislo))
-                        posledniKlic = Math.Max(posledniKlic, cislo + 1);
+                    if (Regex.IsMatch(vrchol.Klic.GetKlic(), @"^V\d{4}$"))
+                        posledniKlic = Math.Max(posledniKlic, Int32.Parse(vrchol.Klic.GetKlic().Substring(1)) + 1);
                 VypisVypis();
                 pocetVrcholuTextBox.Text = graf.PocetVrcholu.ToString();
             }
