@@ -28,6 +28,7 @@ namespace DiplomovaPrace
         private Test test;
         private List<string> vyslednyText;
         private Dictionary<string, double> celkem;
+        private Exception chyba;
 
         public ImplementaceTestu(List<short> testovaneStruktury, List<short> testy, int pocetTestuNaOblast, int pocetOblasti,
             int nejblizsiInterval, string exportCesta, StrukturyImplementace struktury, DatabazeImplementace databaze)
@@ -49,6 +50,8 @@ namespace DiplomovaPrace
             // completion handler closes the dialog.
             worker.RunWorkerAsync();
             progresDialog.ShowDialog();
+            // A test that failed on the worker fails here, so no partial results are shown.
+            if (chyba != null) throw chyba;
         }
 
         #region ProgresDialog
@@ -75,6 +78,7 @@ namespace DiplomovaPrace
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progresDialog.Close();
+            chyba = e.Error;
             zpracujVysledkyTestu();
         }
 

@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using DiplomovaPrace.Data;
 using DiplomovaPrace.ImplementaceDataze;
 using DiplomovaPrace.ImplementaceStruktur;
+using DiplomovaPrace.PVStromStruktura;
+using DiplomovaPrace.Strom2DStruktura;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -68,6 +70,13 @@ namespace DiplomovaPrace.Tests.Struktury
                     Assert.Equal(d, Math.Sqrt(Math.Pow(nejblizsi.GPS.X - qx, 2) + Math.Pow(nejblizsi.GPS.Y - qy, 2)), 6);
                 }
             }
+
+            // the trees themselves: every point is found, also one after a median with the same X,
+            // and the lowest point has a parent
+            var strom2D = new _2DStrom<Souradnice>(pole);
+            Assert.All(pole, p => Assert.NotNull(strom2D.VyhledejPrvek(p.VratX(), p.VratY())));
+            Souradnice nejnizsi = pole.OrderBy(p => p.GPS.Y).First();
+            Assert.True(new PVStrom<Souradnice>(pole).VratPrvek_Rodice(nejnizsi).GPS.Y >= nejnizsi.GPS.Y);
         }
 
         [Fact]
@@ -127,6 +136,14 @@ namespace DiplomovaPrace.Tests.Struktury
             Souradnice nejblizsi = databaze.VyhledejNejblizsi(b.X + 0.0001f, b.Y);
             Assert.Equal(b.Id, nejblizsi.Id);
             Assert.Equal(25, databaze.VyberNahodnePrvky(25).Select(p => p.Id).Distinct().Count());
+
+            // a failed query leaves the shared connection usable
+            NastaveniAplikace.Tabulka["mssql"] = "CHYBI";
+            var chybna = new DatabazeImplementace();
+            chybna.Aktivuj(2);
+            Assert.Throws<Exception>(() => chybna.VratPocetZaznamu());
+            NastaveniAplikace.Tabulka["mssql"] = "ZARIZENI";
+            Assert.Equal(tabulka.Count, databaze.VratPocetZaznamu());
         }
 
         [Fact]
@@ -176,6 +193,9 @@ namespace DiplomovaPrace.Tests.Struktury
                 }
                 File.Delete(cesta);
             }
+
+            // a run that fails on the worker (here no test chosen) fails instead of showing no results
+            Assert.Throws<DivideByZeroException>(() => new ImplementaceTestu(vybrane, new List<short>(), 2, 3, 1, String.Empty, struktury, databaze));
         }
 
         [Fact]

@@ -51,14 +51,15 @@ namespace DiplomovaPrace.MSSQL
                         pocet = Int32.Parse(dataReader["pocet"].ToString());
                     }
                 }
-                // Close runs only on success. After an exception the shared connection stays open,
-                // so the next Open on it will throw.
-                connection.Close();
             }catch(Exception ex)
             {
                 // Any failure is rethrown as a plain Exception carrying only the message, so the
                 // original type and stack trace are lost.
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return pocet;
         }
@@ -98,10 +99,13 @@ namespace DiplomovaPrace.MSSQL
                             dataReader["kv"].ToString()[0]));
                     }
                 }
-                connection.Close();
             }catch(Exception ex)
             {
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return kolekce;
         }
@@ -121,12 +125,11 @@ namespace DiplomovaPrace.MSSQL
             }
             else
             {
-                // WKT for geography is longitude then latitude, yet y1 and x1 are passed swapped
-                // into positions {0} and {1}. The ring is still closed by repeating its first
-                // corner, which STPolyFromText requires.
+                // WKT for geography is longitude then latitude, that is X then Y. The ring is
+                // closed by repeating its first corner, which STPolyFromText requires.
                 sqlDotaz = string.Format(new CultureInfo("en-Us"),
-                    "DECLARE @poly geography; SET @poly = geography::STPolyFromText('POLYGON(({0} {1},{0} {3}, {2} {3}, {2} {1}, {0} {1}))',{5}); Select ID, Route, km, tudu, kv, gps.Lat as X, gps.Long as Y from {4} where @poly.STIntersects(GPS)=1",
-                    y1, x1, y2, x2, tabulka,srid);
+                    "DECLARE @poly geography; SET @poly = geography::STPolyFromText('POLYGON(({0} {1},{0} {3}, {2} {3}, {2} {1}, {0} {1}))',{5}); Select ID, Route, km, tudu, kv, gps.Long as X, gps.Lat as Y from {4} where @poly.STIntersects(GPS)=1",
+                    x1, y1, x2, y2, tabulka,srid);
             }
             try
             {
@@ -136,7 +139,7 @@ namespace DiplomovaPrace.MSSQL
                     // Only the time until ExecuteReader returns is measured. Reading and parsing
                     // the rows is excluded, so Cas reflects how soon the server answers, not the
                     // full transfer.
-                    stopky.Start();
+                    stopky.Restart();
                     using (SqlDataReader dataReader = select.ExecuteReader())
                     {
                         stopky.Stop();
@@ -157,10 +160,13 @@ namespace DiplomovaPrace.MSSQL
                         }
                     }
                 }
-                connection.Close();
             }catch(Exception ex)
             {
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return kolekce;
         }
@@ -182,20 +188,19 @@ namespace DiplomovaPrace.MSSQL
                 // Geography buffers take metres, so the radius r given in degrees of latitude is
                 // turned into a distance from the centre to a point r degrees north, then scaled
                 // by 1000. This assumes VratVzdalenost returns kilometres.
-                var vzdalenost = new Souradnice(y1, x1, 1, "0", "0", 0.0F, '0').VratVzdalenost(y1 + r, x1);
-                // Here x1 goes first into geography::Point, whose argument order is latitude then
-                // longitude. The result aliases Lat as X and Long as Y, so the caller's axes come
-                // back swapped relative to the geometry branch.
+                var vzdalenost = new Souradnice(x1, y1, 1, "0", "0", 0.0F, '0').VratVzdalenost(x1, y1 + r);
+                // geography::Point takes latitude then longitude, so y1 goes first; X is the
+                // longitude, as in the other readers.
                 sqlDotaz = string.Format(new CultureInfo("en-Us"),
-                    @" DECLARE @poly geography;  SET @poly = geography::Point( {0}, {1}, {4});  SET @poly=@poly.BufferWithTolerance({2},0.00001,0); Select ID, Route, km, tudu, kv, gps.Lat as X, gps.Long as Y from {3} where @poly.STIntersects(GPS)=1",
-                    x1, y1, vzdalenost * 1000, tabulka,srid);
+                    @" DECLARE @poly geography;  SET @poly = geography::Point( {0}, {1}, {4});  SET @poly=@poly.BufferWithTolerance({2},0.00001,0); Select ID, Route, km, tudu, kv, gps.Long as X, gps.Lat as Y from {3} where @poly.STIntersects(GPS)=1",
+                    y1, x1, vzdalenost * 1000, tabulka,srid);
             }
             try
             {
                 connection.Open();
                 using (SqlCommand select = new SqlCommand(sqlDotaz, connection))
                 {
-                    stopky.Start();
+                    stopky.Restart();
                     using (SqlDataReader dataReader = select.ExecuteReader())
                     {
                         stopky.Stop();
@@ -214,10 +219,13 @@ namespace DiplomovaPrace.MSSQL
                         }
                     }
                 }
-                connection.Close();
             }catch(Exception ex)
             {
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return kolekce;
         }
@@ -234,8 +242,8 @@ namespace DiplomovaPrace.MSSQL
             else
             {
                 sqlDotaz = string.Format(new CultureInfo("en-Us"),
-                    "DECLARE @g geography;SET @g=geography::Point({0},{1},{3}); Select TOP(1) ID, Route, km, tudu, kv, gps.Long as Y, gps.Lat as X from {2} where gps.STDistance(@g) IS NOT NULL ORDER BY gps.STDistance(@g);",
-                    x, y, tabulka,srid);
+                    "DECLARE @g geography;SET @g=geography::Point({0},{1},{3}); Select TOP(1) ID, Route, km, tudu, kv, gps.Long as X, gps.Lat as Y from {2} where gps.STDistance(@g) IS NOT NULL ORDER BY gps.STDistance(@g);",
+                    y, x, tabulka,srid);
             }
             Souradnice souradnice = null;
             try
@@ -243,7 +251,7 @@ namespace DiplomovaPrace.MSSQL
                 connection.Open();
                 using (SqlCommand select = new SqlCommand(sqlDotaz, connection))
                 {
-                    stopky.Start();
+                    stopky.Restart();
                     using (SqlDataReader dataReader = select.ExecuteReader())
                     {
                         stopky.Stop();
@@ -262,10 +270,13 @@ namespace DiplomovaPrace.MSSQL
                         }
                     }
                 }
-                connection.Close();
             }catch(Exception ex)
             {
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return souradnice;
         }
@@ -303,10 +314,13 @@ namespace DiplomovaPrace.MSSQL
                             dataReader["kv"].ToString()[0]));
                     }
                 }
-                connection.Close();
             }catch(Exception ex)
             {
                 throw new Exception(ex.Message + " Selhal dotaz databáze MS SQL.");
+            }
+            finally
+            {
+                connection.Close();
             }
             return kolekce;
         }

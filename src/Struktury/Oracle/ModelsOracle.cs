@@ -151,7 +151,7 @@ namespace DiplomovaPrace.Oracle
             if (srid.Equals("NULL"))
                 sql = String.Format(new CultureInfo("en-Us")," SELECT n.id, n.route ,n.km, n.tudu,n.kv, n.gps.SDO_POINT.X as X, n.gps.SDO_POINT.Y as Y FROM {4} N WHERE SDO_FILTER(N.GPS, SDO_GEOMETRY(2003, {5}, NULL, SDO_ELEM_INFO_ARRAY(1,1003,3), SDO_ORDINATE_ARRAY({0},{3},{2},{1}))) = 'TRUE'", x1, y1, x2, y2,tabulka,srid);
             else
-                sql = String.Format(new CultureInfo("en-Us"), " SELECT n.id, n.route ,n.km, n.tudu,n.kv, n.gps.SDO_POINT.X as Y, n.gps.SDO_POINT.Y as X FROM {4} N WHERE SDO_INSIDE(N.GPS, SDO_GEOMETRY(2003, {5}, NULL, SDO_ELEM_INFO_ARRAY(1,1003,3), SDO_ORDINATE_ARRAY({0},{3},{2},{1}))) = 'TRUE'", y2, x1, y1, x2,tabulka,srid);
+                sql = String.Format(new CultureInfo("en-Us"), " SELECT n.id, n.route ,n.km, n.tudu,n.kv, n.gps.SDO_POINT.X as Y, n.gps.SDO_POINT.Y as X FROM {4} N WHERE SDO_INSIDE(N.GPS, SDO_GEOMETRY(2003, {5}, NULL, SDO_ELEM_INFO_ARRAY(1,1003,3), SDO_ORDINATE_ARRAY({0},{1},{2},{3}))) = 'TRUE'", y2, x1, y1, x2,tabulka,srid);
           
             try
             {
@@ -165,7 +165,7 @@ namespace DiplomovaPrace.Oracle
                     // Only ExecuteReader is timed. Reading the rows and building the objects
                     // happen after the stopwatch stops, so Cas does not include transferring the
                     // results.
-                    stopky.Start();
+                    stopky.Restart();
                     using (OracleDataReader reader = oraCommand.ExecuteReader())
                     {
                         stopky.Stop();
@@ -246,7 +246,7 @@ namespace DiplomovaPrace.Oracle
                 //Select 
                 oraCommand.CommandType = System.Data.CommandType.Text;
 
-                stopky.Start();
+                stopky.Restart();
                 using (OracleDataReader reader = oraCommand.ExecuteReader())
                 {
                    stopky.Stop();
@@ -304,7 +304,7 @@ namespace DiplomovaPrace.Oracle
                     //Select 
                     oraCommand.CommandType = System.Data.CommandType.Text;
 
-                    stopky.Start();
+                    stopky.Restart();
                     using (OracleDataReader reader = oraCommand.ExecuteReader())
                     {
                         stopky.Stop();

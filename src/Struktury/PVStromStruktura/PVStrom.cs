@@ -102,10 +102,11 @@ namespace DiplomovaPrace.PVStromStruktura
         {
             List<T> pomPole = new List<T>();
             // Walks down from the root, collecting each visited node's data, and stops when the
-            // node's Y is below the target's Y.
+            // node's Y is below the target's Y. The list ends with the element, so its parent is
+            // the one before it; the root has none.
             if (!nactiRodice(hledany, Koren as PVSPrvek<T>, ref pomPole))
                 return null;
-            return pomPole[pomPole.Count];
+            return pomPole.Count < 2 ? null : pomPole[pomPole.Count - 2];
         }
 
         /// <summary>

@@ -90,14 +90,17 @@ namespace DiplomovaPrace.Strom2DStruktura
             {
                 return true;
             }
-            // Even levels compare X and odd levels compare Y; equal values go left, the same side
-            // the build puts smaller-or-equal elements on.
-            if (prvek.Uroven%2 == 0)
+            // Even levels compare X and odd levels compare Y. The build sorts by that key, so
+            // values equal to the node's can lie on either side: the left is searched first and
+            // its path dropped when the point is not there.
+            int porovnani = prvek.Uroven%2 == 0 ? prvek.X.CompareTo(kX) : prvek.Y.CompareTo(kY);
+            if (porovnani > 0) return najdiPrvek(kX, kY, prvek.LevyPotomek as _2DSPrvek<T>, ref pomPole);
+            if (porovnani == 0)
             {
-                if (prvek.X.CompareTo(kX) >= 0) return najdiPrvek(kX, kY, prvek.LevyPotomek as _2DSPrvek<T>, ref pomPole);
-                return najdiPrvek(kX, kY, prvek.PravyPotomek as _2DSPrvek<T>, ref pomPole);
+                int pocet = pomPole.Count;
+                if (najdiPrvek(kX, kY, prvek.LevyPotomek as _2DSPrvek<T>, ref pomPole)) return true;
+                pomPole.RemoveRange(pocet, pomPole.Count - pocet);
             }
-            if (prvek.Y.CompareTo(kY) >= 0) return najdiPrvek(kX, kY, prvek.LevyPotomek as _2DSPrvek<T>, ref pomPole);
             return najdiPrvek(kX, kY, prvek.PravyPotomek as _2DSPrvek<T>, ref pomPole);
         }
         #endregion
