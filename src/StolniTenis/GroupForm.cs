@@ -75,10 +75,10 @@ namespace DiplomovaPrace
             IList<Team> table;
             foreach (TeamInGroup tig in Group.Rows)
             {
-                // Teams are matched by name, so a name with no stored team makes First throw and
-                // duplicate names take the first hit.
+                // Teams are matched by name; a name with no stored team keeps the team the group
+                // has, and duplicate names take the first hit.
                 table = Database.Query<Team>(x => x.Name == tig.Team.Name);
-                tig.Team = table.First();
+                tig.Team = table.FirstOrDefault() ?? tig.Team;
                 for (int i = 0; i < tig.Matches.Length; i++)
                 {
                     if (tig.Matches[i] != null)
@@ -335,7 +335,7 @@ namespace DiplomovaPrace
                     // A result can be entered only after the line-ups of both sides have been set.
                     if (m.HomePlayers.Count == 0 || m.AwayPlayers.Count == 0)
                     {
-                        ArgumentNullException n = new ArgumentNullException("Nejdříve se musí nastavit pořadí hráčů");
+                        ArgumentNullException n = new ArgumentNullException(null, "Nejdříve se musí nastavit pořadí hráčů");
                         throw n;
                     }
                     MatchForm f = new MatchForm();

@@ -282,9 +282,7 @@ namespace DiplomovaPrace
             PdfPCell detailsCell = new PdfPCell(details);
             detailsCell.BorderWidth = 0;
             detailsCell.Colspan = 2;
-            // VerticalAlignment is given a horizontal alignment constant here. Element.ALIGN_RIGHT
-            // has the value 2, which iTextSharp reads as a vertical setting.
-            detailsCell.VerticalAlignment = Element.ALIGN_RIGHT;
+            detailsCell.HorizontalAlignment = Element.ALIGN_RIGHT;
 
             table.AddCell(headCell);
             table.AddCell(detailsCell);
@@ -332,7 +330,7 @@ namespace DiplomovaPrace
             PdfPCell detailsCell = new PdfPCell(details);
             detailsCell.BorderWidth = 0;
             detailsCell.Colspan = 2;
-            detailsCell.VerticalAlignment = Element.ALIGN_RIGHT;
+            detailsCell.HorizontalAlignment = Element.ALIGN_RIGHT;
 
             table.AddCell(headCell);
             table.AddCell(detailsCell);

@@ -126,10 +126,9 @@ namespace DiplomovaPrace
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // DBNull is compared by the base reference check, so it never equals a player. Any
-            // other non-Player argument throws an InvalidCastException, and a null argument throws
-            // a NullReferenceException.
-            if (obj.GetType().ToString() == "System.DBNull")
+            // Anything that is not a player (DBNull, null, another type) is compared by the base
+            // reference check, so it never equals a player.
+            if (!(obj is Player))
             {
                 return base.Equals(obj);
             }
@@ -144,12 +143,11 @@ namespace DiplomovaPrace
             }
         }
         /// <summary>
-        /// Returns the reference-based hash, so two players that Equals treats as equal can have
-        /// different hash codes. Hash-based collections will then not merge them.
+        /// Hashes the names and the generation that Equals compares, so equal players share a hash.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (FirstName + " " + SecondName + " " + Generation).GetHashCode();
         }
     }
 }

@@ -62,9 +62,9 @@ namespace DiplomovaPrace
                     num_group1.Visible = true;
                     lb_group1.Visible = true;
                     // Assigning Value raises num_group1_ValueChanged only when it differs from the
-                    // current 1. That handler shows just row n and hides row n+1. Rows below n are
-                    // shown by the team checks that follow, and only when their stored count is
-                    // non-zero.
+                    // current 1. That handler steps from the count in rs, which is n already, so
+                    // it toggles no row. The rows are shown by the team checks that follow, and
+                    // only when their stored count is non-zero.
                     num_group1.Value = (Decimal) rs.NumberOfGroups[0];
                     // NumberOfTeams[d, g] is the team count of group g+1 in division d+1. For
                     // example, [0, 2] feeds the third row of the first division, num_team3a.
@@ -227,61 +227,67 @@ namespace DiplomovaPrace
         /// </summary>
         private void num_group1_ValueChanged(object sender, EventArgs e)
         {
-            rs.NumberOfGroups[0] = Convert.ToInt32(num_group1.Value);
-            switch (rs.NumberOfGroups[0])
+            // A typed count can jump by more than one, so the count in rs steps towards it one
+            // at a time and every row on the way is shown or hidden.
+            int pocet = Convert.ToInt32(num_group1.Value);
+            while (rs.NumberOfGroups[0] != pocet)
             {
-                case 0:
-                    lb_team0a.Visible = false;
-                    lb_team1a.Visible = false;
-                    num_team1a.Visible = false;
-                    num_team1a.Value = num_team1a.Minimum;
-                    break;
-                case 1:
-                    lb_team0a.Visible = true;
-                    lb_team1a.Visible = true;
-                    num_team1a.Visible = true;
-                    lb_team2a.Visible = false;
-                    num_team2a.Visible = false;
-                    // Resetting hidden rows to the minimum means a row shown again later starts at
-                    // 2, not at an old value.
-                    num_team2a.Value = num_team2a.Minimum;
-                    break;
-                case 2:
-                    lb_team2a.Visible = true;
-                    num_team2a.Visible = true;
-                    lb_team3a.Visible = false;
-                    num_team3a.Visible = false;
-                    num_team3a.Value = num_team3a.Minimum;
-                    break;
-                case 3:
-                    lb_team3a.Visible = true;
-                    num_team3a.Visible = true;
-                    lb_team4a.Visible = false;
-                    num_team4a.Visible = false;
-                    num_team4a.Value = num_team4a.Minimum;
-                    break;
-                case 4:
-                    lb_team4a.Visible = true;
-                    num_team4a.Visible = true;
-                    lb_team5a.Visible = false;
-                    num_team5a.Visible = false;
-                    num_team5a.Value = num_team5a.Minimum;
-                    break;
-                case 5:
-                    lb_team5a.Visible = true;
-                    num_team5a.Visible = true;
-                    lb_team6a.Visible = false;
-                    num_team6a.Visible = false;
-                    num_team6a.Value = num_team6a.Minimum;
-                    break;
-                // Six is the control's Maximum, and there is no seventh row to hide.
-                case 6:
-                    lb_team6a.Visible = true;
-                    num_team6a.Visible = true;
-                    break;
-                default:
-                    break;
+                rs.NumberOfGroups[0] += rs.NumberOfGroups[0] < pocet ? 1 : -1;
+                switch (rs.NumberOfGroups[0])
+                {
+                    case 0:
+                        lb_team0a.Visible = false;
+                        lb_team1a.Visible = false;
+                        num_team1a.Visible = false;
+                        num_team1a.Value = num_team1a.Minimum;
+                        break;
+                    case 1:
+                        lb_team0a.Visible = true;
+                        lb_team1a.Visible = true;
+                        num_team1a.Visible = true;
+                        lb_team2a.Visible = false;
+                        num_team2a.Visible = false;
+                        // Resetting hidden rows to the minimum means a row shown again later starts at
+                        // 2, not at an old value.
+                        num_team2a.Value = num_team2a.Minimum;
+                        break;
+                    case 2:
+                        lb_team2a.Visible = true;
+                        num_team2a.Visible = true;
+                        lb_team3a.Visible = false;
+                        num_team3a.Visible = false;
+                        num_team3a.Value = num_team3a.Minimum;
+                        break;
+                    case 3:
+                        lb_team3a.Visible = true;
+                        num_team3a.Visible = true;
+                        lb_team4a.Visible = false;
+                        num_team4a.Visible = false;
+                        num_team4a.Value = num_team4a.Minimum;
+                        break;
+                    case 4:
+                        lb_team4a.Visible = true;
+                        num_team4a.Visible = true;
+                        lb_team5a.Visible = false;
+                        num_team5a.Visible = false;
+                        num_team5a.Value = num_team5a.Minimum;
+                        break;
+                    case 5:
+                        lb_team5a.Visible = true;
+                        num_team5a.Visible = true;
+                        lb_team6a.Visible = false;
+                        num_team6a.Visible = false;
+                        num_team6a.Value = num_team6a.Minimum;
+                        break;
+                    // Six is the control's Maximum, and there is no seventh row to hide.
+                    case 6:
+                        lb_team6a.Visible = true;
+                        num_team6a.Visible = true;
+                        break;
+                    default:
+                        break;
 
+                }
             }
         }
 
@@ -291,57 +297,63 @@ namespace DiplomovaPrace
         /// </summary>
         private void num_group2_ValueChanged(object sender, EventArgs e)
         {
-            rs.NumberOfGroups[1] = Convert.ToInt32(num_group2.Value);
-            switch (rs.NumberOfGroups[1])
+            // A typed count can jump by more than one, so the count in rs steps towards it one
+            // at a time and every row on the way is shown or hidden.
+            int pocet = Convert.ToInt32(num_group2.Value);
+            while (rs.NumberOfGroups[1] != pocet)
             {
-                case 0:
-                    lb_team0b.Visible = false;
-                    lb_team1b.Visible = false;
-                    num_team1b.Visible = false;
-                    num_team1b.Value = num_team1b.Minimum;
-                    break;
-                case 1:
-                    lb_team0b.Visible = true;
-                    lb_team1b.Visible = true;
-                    num_team1b.Visible = true;
-                    lb_team2b.Visible = false;
-                    num_team2b.Visible = false;
-                    num_team2b.Value = num_team2b.Minimum;
-                    break;
-                case 2:
-                    lb_team2b.Visible = true;
-                    num_team2b.Visible = true;
-                    lb_team3b.Visible = false;
-                    num_team3b.Visible = false;
-                    num_team3b.Value = num_team3b.Minimum;
-                    break;
-                case 3:
-                    lb_team3b.Visible = true;
-                    num_team3b.Visible = true;
-                    lb_team4b.Visible = false;
-                    num_team4b.Visible = false;
-                    num_team4b.Value = num_team4b.Minimum;
-                    break;
-                case 4:
-                    lb_team4b.Visible = true;
-                    num_team4b.Visible = true;
-                    lb_team5b.Visible = false;
-                    num_team5b.Visible = false;
-                    num_team5b.Value = num_team5b.Minimum;
-                    break;
-                case 5:
-                    lb_team5b.Visible = true;
-                    num_team5b.Visible = true;
-                    lb_team6b.Visible = false;
-                    num_team6b.Visible = false;
-                    num_team6b.Value = num_team6b.Minimum;
-                    break;
-                case 6:
-                    lb_team6b.Visible = true;
-                    num_team6b.Visible = true;
-                    break;
-                default:
-                    break;
+                rs.NumberOfGroups[1] += rs.NumberOfGroups[1] < pocet ? 1 : -1;
+                switch (rs.NumberOfGroups[1])
+                {
+                    case 0:
+                        lb_team0b.Visible = false;
+                        lb_team1b.Visible = false;
+                        num_team1b.Visible = false;
+                        num_team1b.Value = num_team1b.Minimum;
+                        break;
+                    case 1:
+                        lb_team0b.Visible = true;
+                        lb_team1b.Visible = true;
+                        num_team1b.Visible = true;
+                        lb_team2b.Visible = false;
+                        num_team2b.Visible = false;
+                        num_team2b.Value = num_team2b.Minimum;
+                        break;
+                    case 2:
+                        lb_team2b.Visible = true;
+                        num_team2b.Visible = true;
+                        lb_team3b.Visible = false;
+                        num_team3b.Visible = false;
+                        num_team3b.Value = num_team3b.Minimum;
+                        break;
+                    case 3:
+                        lb_team3b.Visible = true;
+                        num_team3b.Visible = true;
+                        lb_team4b.Visible = false;
+                        num_team4b.Visible = false;
+                        num_team4b.Value = num_team4b.Minimum;
+                        break;
+                    case 4:
+                        lb_team4b.Visible = true;
+                        num_team4b.Visible = true;
+                        lb_team5b.Visible = false;
+                        num_team5b.Visible = false;
+                        num_team5b.Value = num_team5b.Minimum;
+                        break;
+                    case 5:
+                        lb_team5b.Visible = true;
+                        num_team5b.Visible = true;
+                        lb_team6b.Visible = false;
+                        num_team6b.Visible = false;
+                        num_team6b.Value = num_team6b.Minimum;
+                        break;
+                    case 6:
+                        lb_team6b.Visible = true;
+                        num_team6b.Visible = true;
+                        break;
+                    default:
+                        break;
+                }
             }
         }
 

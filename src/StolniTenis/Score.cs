@@ -68,7 +68,7 @@ namespace DiplomovaPrace
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HomePoints * 31 + AwayPoints;
         }
     }
 }

@@ -110,8 +110,9 @@ namespace DiplomovaPrace
 
         public override bool Equals(object obj)
         {
-            // A DBNull argument falls back to base equality instead of being cast to Team.
-            if (obj.GetType().ToString() == "System.DBNull")
+            // Anything that is not a team (DBNull, null, another type) falls back to base equality
+            // instead of being cast to Team.
+            if (!(obj is Team))
             {
                 return base.Equals(obj);
             }

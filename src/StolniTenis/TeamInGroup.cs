@@ -161,6 +161,11 @@ namespace DiplomovaPrace
         {
 
             int result = 0;
+            // A team is level with itself; its own matches are no head-to-head.
+            if (x == y)
+            {
+                return result;
+            }
             int xResult = x.CalculateFinalPoints();
             int yResult = y.CalculateFinalPoints();
 
@@ -183,6 +188,11 @@ namespace DiplomovaPrace
                     }
                 }
 
+                // With no mutual match yet the two teams stay level.
+                if (m == null)
+                {
+                    return result;
+                }
                 //body v zápase
                 int matchResultX = m.CalculateScore().HomePoints;
                 int matchResultY = m.CalculateScore().AwayPoints;

@@ -79,6 +79,8 @@ namespace DiplomovaPrace.Tests.StolniTenis
             Assert.Equal("Maly Adam ml.", tymy[1].Players.Single().ToString());
             Assert.Equal(new Player("Svoboda2", "Petr", "st."), db.Query<Team>(t => t.Name == "Jiskra Praha").First().Players[1]);
             Assert.Throws<ArgumentException>(() => new Team("Dukla Ostrava").DeleteTeam(db));
+            // equal players are one in a set
+            Assert.Single(new[] { new Player("Maly", "Adam", "ml."), tymy[1].Players.Single() }.Distinct());
             db.Close();
         }
 
@@ -93,6 +95,32 @@ namespace DiplomovaPrace.Tests.StolniTenis
                     Assert.True(i == j ? g.Rows[i].Matches[j] == null : ReferenceEquals(g.Rows[i].Matches[j], g.Rows[j].Matches[i]));
             Assert.All(g.Rows.SelectMany(r => r.Matches).Where(m => m != null), m => Assert.Equal(3, m.Games.Count));
             Assert.True(Directory.Exists(Path.Combine(MainForm.Folder, "Kolo 1", "Skupina A1")));
+
+            // the round settings show one team row per group, also when the count is typed over several
+            var rsf = new RoundSettingsForm { NumberOfRound = 1 };
+            rsf.Show();
+            prvek<NumericUpDown>(rsf, "num_group1").Value = 5;
+            prvek<NumericUpDown>(rsf, "num_group1").Value = 2;
+            Assert.Equal(new[] { true, true, false, false, false, false }, Enumerable.Range(1, 6).Select(i => prvek<NumericUpDown>(rsf, "num_team" + i + "a").Visible));
+            rsf.Close();
+        }
+
+        [Fact]
+        public void AktualizaceDruzstevVezmeUlozenaAPrejmenovanaPonecha()
+        {
+            Group g = skupina("Sokol Brno", "Jiskra Praha");
+            IObjectContainer db = Db4oEmbedded.OpenFile(soubor);
+            Team ulozeny = druzstvo("Sokol Brno", 5);
+            ulozeny.StoreTeam(db);
+            Team prejmenovany = g.Rows[1].Team;
+            var gf = new GroupForm { Group = g, Database = db, GroupCaption = "Skupina 1 A 1" };
+            gf.Show();
+            zavolej(gf, "bt_update_Click", null, EventArgs.Empty);
+            Assert.Same(ulozeny, g.Rows[0].Team);
+            Assert.Same(ulozeny, g.Rows[0].Matches[1].HomeTeam);
+            Assert.Same(prejmenovany, g.Rows[1].Team);
+            gf.Close();
+            db.Close();
         }
 
         [Fact]
@@ -223,6 +251,9 @@ namespace DiplomovaPrace.Tests.StolniTenis
             hraj(m, Domaci, Domaci, new[] { 5, 5, -5, -5, -5 }, new[] { -5, 5, -5, 5, -5 });
             Assert.Equal(-1, razeni.Compare(g.Rows[0], g.Rows[1]));
             Assert.Equal(1, razeni.Compare(g.Rows[1], g.Rows[0]));
+            // a team is level with itself, and so are teams whose mutual match is not there yet
+            Assert.Equal(0, razeni.Compare(g.Rows[0], g.Rows[0]));
+            Assert.Equal(0, razeni.Compare(new TeamInGroup(g.Rows[0].Team, 2), new TeamInGroup(g.Rows[1].Team, 2)));
 
             // sets 6:6, then balls: away wins its sets 11:9, home wins its sets 11:2
             hraj(m, new[] { 2, 2, 2 }, new[] { 2, 2, 2 }, new[] { -9, -9, -9 }, new[] { -9, -9, -9 });
