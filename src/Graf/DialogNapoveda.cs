@@ -51,9 +51,9 @@ namespace DiplomovaPrace
 		}
 		private void DialogNapoveda_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Cancel the close and hide instead, so the same instance and its loaded list can be
-			// shown again.
-			e.Cancel = true;
+			// A user's close is cancelled and the dialog hidden instead, so the same instance and
+			// its loaded list can be shown again; an application exit or shutdown closes it.
+			e.Cancel = e.CloseReason == CloseReason.UserClosing;
 			this.Hide();
 		}
 		private void ulozButton_Click(object sender, EventArgs e)
@@ -61,11 +61,22 @@ namespace DiplomovaPrace
 			// The typed topic name becomes the file name inside the help folder.
 			string cesta = "Nápověda\\" + hesloTextBox.Text;
 			FileStream textovyProud;
-			textovyProud = new FileStream(cesta, FileMode.Create);
+			try
+			{
+				textovyProud = new FileStream(cesta, FileMode.Create);
+			}
+			catch(Exception hlaska)
+			{
+				// An empty or invalid topic name cannot become a file.
+				MessageBox.Show(hlaska.Message, "Chyba");
+				return;
+			}
 			BinaryWriter nBW = new BinaryWriter(textovyProud);
 			nBW.Write(napovedaRichTextBox.Text);
 			nBW.Close();
-			hesla.Insert(hesloTextBox.Text);
+			// A topic saved again keeps its one entry in the index.
+			if (!hesla.Contains(hesloTextBox.Text)) hesla.Insert(hesloTextBox.Text);
+			Vypis();
 			try
 			{
 				FileStream fileStream;		
@@ -94,7 +105,16 @@ namespace DiplomovaPrace
 			string cesta = "Nápověda\\" + heslaListBox.SelectedItem;
 			hesloTextBox.Text = heslaListBox.SelectedItem.ToString();
 			FileStream textovyProud;
-			textovyProud = new FileStream(cesta, FileMode.Open);
+			try
+			{
+				textovyProud = new FileStream(cesta, FileMode.Open);
+			}
+			catch(Exception hlaska)
+			{
+				// A topic listed in the index may have no file.
+				MessageBox.Show(hlaska.Message, "Chyba");
+				return;
+			}
 			using (BinaryReader nBR = new BinaryReader(textovyProud))
 			{
 				try

@@ -475,6 +475,12 @@ namespace DiplomovaPrace
                     Vypis();
 
                 }
+                else
+                {
+                    // A cancelled activity is taken back out of the graph and the list.
+                    graf.OdeberHranu(h);
+                    cinnosti.OdeberHranu(h);
+                }
             }
         }
 
@@ -511,12 +517,14 @@ namespace DiplomovaPrace
         private int VytvorGraf()
         {
             SeznamHran c = new SeznamHran();
+            List<ADTHrana[]> predchudci = new List<ADTHrana[]>();
             Hrana h;
             string s;
             int status;
             foreach (Hrana hrana in cinnosti)
             {
                 c.Add(hrana);
+                predchudci.Add(hrana.Data.PoleHran);
             }
             graf.InitKeepZdroje();
             int i = 1;
@@ -583,8 +591,8 @@ namespace DiplomovaPrace
 
 
             // When no activity lacks predecessors, the network cannot start, so the list is put
-            // back from the copy taken at the start and 0 is returned. No check is made on the
-            // list in this case.
+            // back from the copy taken at the start. An empty list closes; any other is refused
+            // like a cycle.
             if (visited.Count == 0)
             {
                 cinnosti.Clear();
@@ -593,7 +601,9 @@ namespace DiplomovaPrace
                     h = (Hrana)hrana;
                     cinnosti.Add(h);
                 }
-                return 0;
+                if (c.Count == 0) return 0;
+                MessageBox.Show("Graf není acyklický nebo není souvislý.");
+                return 1;
             }
 
             // Activities already placed are taken off the work list, so the while loop below ends
@@ -631,10 +641,18 @@ namespace DiplomovaPrace
                 }
                 // If no remaining activity has all of its predecessors placed, the list holds a
                 // cycle or refers to an activity that is not in it. Returning 1 here makes the
-                // closing handler cancel the close.
+                // closing handler cancel the close; the list and every activity's predecessors
+                // are put back first, so the user can mend them.
                 if (nowVisit.Count == 0 && cinnosti.Count > 0)
                 {
                     MessageBox.Show("Graf není acyklický nebo není souvislý.");
+                    cinnosti.Clear();
+                    for (int index = 0; index < c.Count; index++)
+                    {
+                        h = (Hrana)c[index];
+                        h.Data.PoleHran = predchudci[index];
+                        cinnosti.Add(h);
+                    }
                     return 1;
                 }    
                 while (nowVisit.Count > 0)
@@ -759,9 +777,14 @@ namespace DiplomovaPrace
                                             i++;
                                             ho.Vrchol1.SetKlic(v2.Klic.GetKlic());
                                             ho.Vrchol2.SetKlic(v1.Klic.GetKlic());
-                                            h.Data.PoleHran = null;
-                                            h.Data.PoleHran = new ADTHrana[1];
-                                            h.Data.PoleHran[0] = new ADTHrana(ho.Vrchol1.GetKlic(), ho.Vrchol2.GetKlic());
+                                            // PoleHran keeps the predecessors until the last one is
+                                            // placed, so the loop over them runs to its end.
+                                            if (k == h.Data.PoleHran.Length - 1)
+                                            {
+                                                h.Data.PoleHran = null;
+                                                h.Data.PoleHran = new ADTHrana[1];
+                                                h.Data.PoleHran[0] = new ADTHrana(ho.Vrchol1.GetKlic(), ho.Vrchol2.GetKlic());
+                                            }
 
                                             Hrana novaHrana = new Hrana();
                                             novaHrana.Vrchol1.SetKlic(v2.Klic.GetKlic());
@@ -796,6 +819,27 @@ namespace DiplomovaPrace
                                                 Hrana movedHrana = (Hrana)deleteVisit[n];
                                                 movedHrana.Vrchol2.SetKlic(v2.Klic.GetKlic());
                                                 graf.VlozHranu(movedHrana);
+                                            }
+                                            // The later predecessors end at a start node of this
+                                            // activity alone, reached from v2 by a dummy, so what
+                                            // starts at the old node does not follow them too.
+                                            if (h.Data.PoleHran.Length > 1)
+                                            {
+                                                Vrchol v3 = new Vrchol();
+                                                s = "V" + i.ToString("D3");
+                                                v3.Klic.SetKlic(s);
+                                                v3.Nazev = s;
+                                                status = graf.VlozVrchol(v3);
+                                                i++;
+                                                Hrana spojka = new Hrana();
+                                                spojka.Vrchol1.SetKlic(v2.Klic.GetKlic());
+                                                spojka.Vrchol2.SetKlic(v3.Klic.GetKlic());
+                                                spojka.Data.Nazev = "Fiktivní činnost";
+                                                spojka.Data.Ohodnoceni = 0;
+                                                spojka.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                                graf.VlozHranu(spojka);
+                                                ho.Vrchol1.SetKlic(v3.Klic.GetKlic());
+                                                predchudce = v3;
                                             }
                                         }
 

@@ -140,13 +140,13 @@ namespace DiplomovaPrace
         }
 
         /// <summary>
-        /// Cancelling the close keeps the form and its list alive for the next showing. The Zavřít
-        /// button ends up here too.
+        /// Cancelling a user's close keeps the form and its list alive for the next showing. The
+        /// Zavřít button ends up here too; an application exit or shutdown closes it.
         /// </summary>
         private void DialogVypis_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         private void informaceAlgoritmusListBox_DoubleClick(object sender, EventArgs e)

@@ -497,12 +497,13 @@ namespace DiplomovaPrace
 		}
 
 		/// <summary>
-		/// Closing never destroys the form. It is cancelled and the form is hidden, so the same
-		/// instance and its controls remain usable for the next Zobraz.
+		/// A user's close never destroys the form. It is cancelled and the form is hidden, so the
+		/// same instance and its controls remain usable for the next Zobraz; an application exit
+		/// or shutdown closes it.
 		/// </summary>
 		private void DialogVysledky_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			e.Cancel = true;
+			e.Cancel = e.CloseReason == CloseReason.UserClosing;
 			this.Hide();
 		}
 

@@ -10,6 +10,7 @@ namespace DiplomovaPrace
             {
                 components.Dispose();
             }
+            if (disposing) grafika.Dispose();
             base.Dispose(disposing);
         }
 

@@ -545,9 +545,9 @@ namespace DiplomovaPrace
         {
             // The gradient runs from the centre of node 1 to the centre of node 2, so colour 1 is
             // at the tail and colour 2 at the arrowhead.
-            pero = new Pen(new LinearGradientBrush(new Point(vrchol1.SouradniceX, vrchol1.SouradniceY),
-                new Point(vrchol2.SouradniceX, vrchol2.SouradniceY + 1), barva1Hrana, barva2Hrana),
-                tloustka);
+            LinearGradientBrush stetec = new LinearGradientBrush(new Point(vrchol1.SouradniceX, vrchol1.SouradniceY),
+                new Point(vrchol2.SouradniceX, vrchol2.SouradniceY + 1), barva1Hrana, barva2Hrana);
+            pero = new Pen(stetec, tloustka);
             // {100f} gives in effect a solid line. {4,2,4,2} is used for dummy activities and
             // slack, and {2,3,2,3} for dummy dependencies. Dash lengths are multiples of the pen
             // width, so a thicker pen gives longer dashes.
@@ -582,6 +582,8 @@ namespace DiplomovaPrace
                 vrchol1.SouradniceX+x/2-(int)(hrana.Data.Nazev.Length/2*nastaveni.HranaFont.Size*nastaveni.Meritko),
                 vrchol2.SouradniceY-y/2-nastaveni.HranaFont.Size*nastaveni.Meritko-1);
 
+            pero.Dispose();
+            stetec.Dispose();
             pero = null;
         }
         /// <summary>

@@ -369,9 +369,7 @@ namespace DiplomovaPrace
 
         /// <summary>
         /// Pushes each successor's SouradniceY down to at least the largest SouradniceY among its
-        /// predecessors, walking recursively along every outgoing path. The vrchol variable is
-        /// reassigned inside the loop, so later passes use the predecessors of the last visited
-        /// vertex.
+        /// predecessors, walking recursively along every outgoing path.
         /// </summary>
         public void Prohlidka(Vrchol vrchol)
         {
@@ -390,8 +388,7 @@ namespace DiplomovaPrace
                     if (vrchol.SouradniceY < max) vrchol.SouradniceY = max;
                     Vrchol vrch2 = new Vrchol(hrana.Vrchol2.GetKlic());
                     vrch2 = (Vrchol)this.vrcholy[this.vrcholy.Najdi(vrch2, 0)];
-                    vrchol = vrch2;
-                    Prohlidka(vrchol);
+                    Prohlidka(vrch2);
                 }
             }
         }
@@ -986,7 +983,8 @@ namespace DiplomovaPrace
                     {
                         predchudce.Vrchol.MaximalniCas = start.Vrchol.MaximalniCas + hranaX.Data.Ohodnoceni;
 
-                        doba = predchudce.Vrchol.MaximalniCas;
+                        // Only the end vertex gives the result, the shortest distance to it.
+                        if (predchudce.Vrchol.PocetNasledniku == 0) doba = predchudce.Vrchol.MaximalniCas;
                     }
                 }
 
@@ -2030,12 +2028,11 @@ namespace DiplomovaPrace
         }
 
         /// <summary>
-        /// Both points are already zoomed in SpoctiVzdalenost, so scaling them again by ZoomTest
-        /// changes the result unless zoom is 1.
+        /// Both points are already zoomed in SpoctiVzdalenost, so they are not scaled again.
         /// </summary>
         private Double VypocetVzdalenosti(Point point1, Point point2, NastaveniVzhled nastaveni)
         {
-            return Math.Abs(Math.Sqrt(Math.Pow((point2.X * nastaveni.ZoomTest - point1.X * nastaveni.ZoomTest), 2) + Math.Pow((point2.Y * nastaveni.ZoomTest - point1.Y * nastaveni.ZoomTest), 2)));
+            return Math.Abs(Math.Sqrt(Math.Pow((point2.X - point1.X), 2) + Math.Pow((point2.Y - point1.Y), 2)));
         }
 
         /// <summary>
@@ -2245,7 +2242,7 @@ namespace DiplomovaPrace
                     pen = new Pen(new LinearGradientBrush(new Point(vrcholb.SouradniceX, vrcholb.SouradniceY), new Point(vrcholc.SouradniceX, vrcholc.SouradniceY + 1), nastaveni.Barva1KritickaZavislost, nastaveni.Barva2KritickaZavislost), nastaveni.Tloustka2 * nastaveni.Meritko);
                     break;
                 case 9:
-                    pen = new Pen(new LinearGradientBrush(new Point(vrcholb.SouradniceX, vrcholb.SouradniceY), new Point(vrcholc.SouradniceX, vrcholc.SouradniceY + 1), nastaveni.Barva2FiktivniKritickaZavislost, nastaveni.Barva2FiktivniKritickaZavislost), nastaveni.Tloustka2 * nastaveni.Meritko);
+                    pen = new Pen(new LinearGradientBrush(new Point(vrcholb.SouradniceX, vrcholb.SouradniceY), new Point(vrcholc.SouradniceX, vrcholc.SouradniceY + 1), nastaveni.Barva1FiktivniKritickaZavislost, nastaveni.Barva2FiktivniKritickaZavislost), nastaveni.Tloustka2 * nastaveni.Meritko);
                     pen.DashPattern = new Single[] { 2, 3, 2, 3 };
                     break;
 

@@ -65,21 +65,20 @@ namespace DiplomovaPrace
             // String.Compare is culture-sensitive and case-aware, unlike Equals. CompareTo can
             // therefore return 0 for keys that Equals treats as different. Passing an object that
             // is not a KlicVrchol throws InvalidCastException.
-            if (String.Compare(this.klic,((KlicVrchol)klic).klic) == 1)
+            if (String.Compare(this.klic,((KlicVrchol)klic).klic) > 0)
                 return 1;
-            else if(String.Compare(this.klic,((KlicVrchol)klic).klic) == -1)
+            else if(String.Compare(this.klic,((KlicVrchol)klic).klic) < 0)
                 return -1;
             return 0;
         }
         public static bool operator ==(KlicVrchol klic1,KlicVrchol klic2)
         {
-            // A null left operand throws NullReferenceException, so comparing against null must
-            // put the key on the left, or use ReferenceEquals.
-            return klic1.Equals(klic2);
+            // Object.Equals takes a null on either side, so comparing with null works as usual.
+            return Equals(klic1, klic2);
         }
         public static bool operator !=(KlicVrchol klic1, KlicVrchol klic2)
         {
-            return !klic1.Equals(klic2);
+            return !Equals(klic1, klic2);
         }
         public void Nacti(System.IO.StreamReader sr)
         {

@@ -84,9 +84,12 @@ namespace DiplomovaPrace
 
         public static long PocetKombinaci( int n, int k)
         {
-            // Computed through full factorials, so the checked multiply in Faktorial throws
-            // OverflowException once n exceeds 20, even when the binomial itself would fit.
-            return Faktorial(n) / (Faktorial(k) * Faktorial(n - k));
+            // Built up as C(n-k+i, i) for i = 1..k, so no step grows past k times the binomial,
+            // unlike full factorials, which overflow once n exceeds 20.
+            long pocet = 1;
+            for (int i = 1; i <= k; i++)
+                pocet = checked(pocet * (n - k + i)) / i;
+            return pocet;
         }
 
         /// <summary>

@@ -201,7 +201,7 @@ namespace DiplomovaPrace
         {
             SolidBrush s = nastaveni.BarvaPismaVrchol;
             Rectangle rect;
-            System.Drawing.Drawing2D.LinearGradientBrush p;
+            System.Drawing.Drawing2D.LinearGradientBrush p = null;
             int pocetZnaku = 0;
 
             // A zero size would give an empty rectangle, and LinearGradientBrush throws on one.
@@ -241,6 +241,7 @@ namespace DiplomovaPrace
                         velikost * 6, velikost * 2));
                     break;
             }
+            if (p != null) p.Dispose();
 
             // Roughly centres the name by moving it left half its length times the font size.
             pocetZnaku = nazev.Length / 2;

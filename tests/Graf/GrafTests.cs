@@ -84,6 +84,14 @@ namespace DiplomovaPrace.Tests.Graf
             Assert.Equal(0, najdi(graf, "V0002", "V0004").Data.RC);
             Assert.Equal(new[] { "A", "C" }, graf.kritickaCesta.Cast<Hrana>().Select(h => h.Data.Nazev).OrderBy(n => n));
 
+            // the minimising pass gives the shortest distance to the end vertex, not its last relaxation
+            var kratka = new DiplomovaPrace.Graf();
+            kratka.Init();
+            for (int i = 1; i <= 4; i++) kratka.VlozVrchol(new Vrchol("V000" + i, "Uzel " + i, 0, 0));
+            foreach (Hrana h in new[] { hrana("V0001", "V0004", "K", 1), hrana("V0001", "V0002", "L", 5), hrana("V0002", "V0003", "M", 5), hrana("V0003", "V0004", "N", 5) })
+                kratka.VlozHranu(h);
+            Assert.Equal(1, kratka.AlgoritmusTopologickehoUsporadaniMin(true));
+
             graf.VlozVrchol(new Vrchol("V0005", "Navic", 0, 0));
             // a second vertex without predecessors is refused
             Assert.Equal(-1, graf.AlgoritmusTopologickehoUsporadani(true));
@@ -103,6 +111,11 @@ namespace DiplomovaPrace.Tests.Graf
             Assert.Equal(new[] { "X", "Z" }, seznam.Cast<Hrana>().Select(h => h.Data.Nazev));
             seznam.Sort();
             Assert.Equal(1, seznam.Najdi(hrana("V0002", "V0003", "", 0), 0));
+
+            // a key compares with null like any object
+            KlicVrchol zadny = null;
+            Assert.True(zadny == null);
+            Assert.False(new KlicVrchol("V0001") == zadny || zadny != null);
         }
 
         [Fact]
@@ -158,6 +171,90 @@ namespace DiplomovaPrace.Tests.Graf
             dialog.Show();
             dialog.Close();
             Assert.Equal(new DateTime(2024, 1, 8), graf.ZacatekProjektu.Date);
+        }
+
+        [Fact]
+        public void TabulkovaEditaceZachovaZavislosti()
+        {
+            // A, B, E from the start; D after A and B, F after A and E (joined by the dummies 2-3, 2-4)
+            var graf = new DiplomovaPrace.Graf();
+            graf.Init();
+            graf.TypOhodnoceniHran = "CPM";
+            for (int i = 1; i <= 6; i++) graf.VlozVrchol(new Vrchol("V000" + i, "Uzel " + i, 0, 0));
+            foreach (Hrana h in new[] { hrana("V0001", "V0002", "A", 1), hrana("V0001", "V0003", "B", 1), hrana("V0001", "V0004", "E", 1),
+                hrana("V0003", "V0006", "D", 1), hrana("V0004", "V0005", "F", 1), hrana("V0005", "V0006", "G", 1) })
+                graf.VlozHranu(h);
+            foreach (var (z, d) in new[] { ("V0002", "V0003"), ("V0002", "V0004") })
+            {
+                Hrana f = hrana(z, d, "Fiktivní činnost", 0);
+                f.Data.Typ = Hrana.TypHrany.Fiktivni;
+                graf.VlozHranu(f);
+            }
+            var dialog = new DialogTabulkovaEditace(graf) { TypEditace = "CPM" };
+            dialog.Show();
+            dialog.Close();
+            Assert.Equal("A,B", predchudci(graf, "D"));
+            Assert.Equal("A,E", predchudci(graf, "F"));
+            Assert.Equal("F", predchudci(graf, "G"));
+
+            // a list as the activity dialog edits it: Y after P and Q is placed first and joins Q to P's end,
+            // X after P and R then needs a dummy and must still follow R
+            graf.Init();
+            var editor = new DialogTabulkovaEditace(graf) { TypEditace = "CPM" };
+            var cinnosti = (SeznamHran)typeof(DialogTabulkovaEditace).GetField("cinnosti", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+            void cinnost(string nazev, params string[] pred)
+            {
+                Hrana h = hrana(nazev + "1", nazev + "2", nazev, 1);
+                if (pred.Length > 0) h.Data.PoleHran = pred.Select(p => new ADTHrana(p + "1", p + "2")).ToArray();
+                cinnosti.Add(h);
+            }
+            editor.Show();
+            cinnost("P"); cinnost("Q"); cinnost("R"); cinnost("Y", "P", "Q"); cinnost("X", "P", "R");
+            editor.Close();
+            Assert.Equal("P,Q", predchudci(graf, "Y"));
+            Assert.Equal("P,R", predchudci(graf, "X"));
+
+            // a cycle, and a list where every activity waits for another, are refused: the editor stays
+            // open with the whole list and each activity's predecessors
+            graf.Init();
+            editor = new DialogTabulkovaEditace(graf) { TypEditace = "CPM" };
+            cinnosti = (SeznamHran)typeof(DialogTabulkovaEditace).GetField("cinnosti", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+            bool zavreno = false;
+            editor.FormClosed += (o, e) => zavreno = true;
+            editor.Show();
+            foreach (bool sezacatkem in new[] { true, false })
+            {
+                cinnosti.Clear();
+                if (sezacatkem) cinnost("A");
+                cinnost("B", "A", "C"); cinnost("C", "B");
+                Assert.Equal(new[] { "Graf není acyklický nebo není souvislý." }, Okna.ZavirejZpravy(() => editor.Close()));
+                Assert.False(zavreno);
+                Assert.Equal(sezacatkem ? 3 : 2, cinnosti.Count);
+                Assert.Equal(2, cinnosti.Cast<Hrana>().Single(h => h.Data.Zkratka == "B").Data.PoleHran.Length);
+            }
+
+            // a new activity whose dialog is cancelled is not kept
+            cinnosti.Clear();
+            Okna.ZavirejZpravy(() => typeof(DialogTabulkovaEditace).GetMethod("vytvoritCinnostButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty }));
+            Assert.Empty(cinnosti);
+            Assert.Equal(0, graf.naslednici.Count);
+            editor.Close();
+            Assert.True(zavreno);
+        }
+
+        /// <summary>The real activities whose arrows reach the activity's start node over dummies only.</summary>
+        private static string predchudci(DiplomovaPrace.Graf graf, string zkratka)
+        {
+            var hrany = graf.naslednici.Cast<Hrana>().ToList();
+            var vysledek = new System.Collections.Generic.SortedSet<string>();
+            var fronta = new System.Collections.Generic.Queue<string>(new[] { hrany.Single(h => h.Data.Zkratka == zkratka).Vrchol1.GetKlic() });
+            while (fronta.Count > 0)
+            {
+                string uzel = fronta.Dequeue();
+                foreach (Hrana h in hrany.Where(h => h.Vrchol2.GetKlic() == uzel))
+                    if (h.Data.Typ == Hrana.TypHrany.Fiktivni) fronta.Enqueue(h.Vrchol1.GetKlic()); else vysledek.Add(h.Data.Zkratka);
+            }
+            return string.Join(",", vysledek);
         }
     }
 }

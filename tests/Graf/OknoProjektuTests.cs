@@ -93,6 +93,24 @@ namespace DiplomovaPrace.Tests.Graf
                     hesla.SelectedIndex = i;
                     Assert.True(text.Text.Length > 50, (string)hesla.Items[i]);
                 }
+
+                // a topic without its file and a save under no name are reported, not thrown
+                napoveda.Show();
+                hesla.Items.Add("Bez souboru");
+                Assert.Single(Okna.ZavirejZpravy(() => hesla.SelectedItem = "Bez souboru"));
+                ((TextBox)typeof(DialogNapoveda).GetField("hesloTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(napoveda)).Text = "";
+                Assert.Single(Okna.ZavirejZpravy(() => typeof(DialogNapoveda).GetMethod("ulozButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(napoveda, new object[] { null, EventArgs.Empty })));
+
+                // a user's close only hides the help and the results, an application exit closes them
+                foreach (Form okno in new Form[] { napoveda, new DialogVysledky() })
+                {
+                    okno.Show();
+                    okno.Close();
+                    Assert.False(okno.IsDisposed || okno.Visible);
+                    var konec = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    okno.GetType().GetMethod(okno.GetType().Name + "_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { okno, konec });
+                    Assert.False(konec.Cancel);
+                }
             }
             finally
             {
