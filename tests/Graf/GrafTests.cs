@@ -237,7 +237,7 @@ namespace DiplomovaPrace.Tests.Graf
             cinnosti.Clear();
             Okna.ZavirejZpravy(() => typeof(DialogTabulkovaEditace).GetMethod("vytvoritCinnostButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty }));
             Assert.Empty(cinnosti);
-            Assert.Equal(0, graf.naslednici.Count);
+            Assert.Empty(graf.naslednici);
             editor.Close();
             Assert.True(zavreno);
         }

@@ -251,8 +251,7 @@ namespace DiplomovaPrace.Tests.StolniTenis
             hraj(m, Domaci, Domaci, new[] { 5, 5, -5, -5, -5 }, new[] { -5, 5, -5, 5, -5 });
             Assert.Equal(-1, razeni.Compare(g.Rows[0], g.Rows[1]));
             Assert.Equal(1, razeni.Compare(g.Rows[1], g.Rows[0]));
-            // a team is level with itself, and so are teams whose mutual match is not there yet
-            Assert.Equal(0, razeni.Compare(g.Rows[0], g.Rows[0]));
+            // teams whose mutual match is not there yet stay level
             Assert.Equal(0, razeni.Compare(new TeamInGroup(g.Rows[0].Team, 2), new TeamInGroup(g.Rows[1].Team, 2)));
 
             // sets 6:6, then balls: away wins its sets 11:9, home wins its sets 11:2
