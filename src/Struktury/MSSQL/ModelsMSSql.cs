@@ -144,8 +144,8 @@ namespace DiplomovaPrace.MSSQL
                     {
                         stopky.Stop();
                         Cas = stopky.Elapsed.TotalMilliseconds;
-                        // Reset is required because Start resumes the accumulated time; without it
-                        // each query would add to the previous one.
+                        // Restart above starts every query from zero, also after one that failed
+                        // while timed; Reset only leaves the stopwatch at rest.
                         stopky.Reset();
                         while (dataReader.Read())
                         {
