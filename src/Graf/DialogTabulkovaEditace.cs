@@ -198,7 +198,7 @@ namespace DiplomovaPrace
             ADTHrana hranaAdt;
             foreach (Hrana hrana in graf.naslednici)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 v = new Vrchol(h.Vrchol1.GetKlic());
                 v = (Vrchol)graf.vrcholy[graf.vrcholy.Najdi(v, 0)];
                 if (v.PocetPredchudcu > 0)
@@ -207,7 +207,7 @@ namespace DiplomovaPrace
                     // The predecessors of node Vrchol1 sit in graf.predchudci from
                     // IndexPrvnihoPredchudce for PocetPredchudcu entries. The index is shifted so
                     // PoleHran starts at 0.
-                    for (index = (int)v.IndexPrvnihoPredchudce; index < v.PocetPredchudcu + v.IndexPrvnihoPredchudce; index++)
+                    for (index = v.IndexPrvnihoPredchudce; index < v.PocetPredchudcu + v.IndexPrvnihoPredchudce; index++)
                     {
                         tempHrana = (Hrana)graf.predchudci[index];
                         hranaAdt = new ADTHrana(tempHrana.Vrchol1.GetKlic(), tempHrana.Vrchol2.GetKlic());
@@ -221,13 +221,13 @@ namespace DiplomovaPrace
             cinnosti.Clear();
             foreach (Hrana hrana in graf.naslednici)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 v = new Vrchol(h.Vrchol1.GetKlic());
                 v = (Vrchol)graf.vrcholy[graf.vrcholy.Najdi(v, 0)];
                 if (v.PocetPredchudcu > 0)
                 {
                     h.Data.PoleHran = new ADTHrana[v.PocetPredchudcu];
-                    for (index = (int)v.IndexPrvnihoPredchudce; index < v.PocetPredchudcu + v.IndexPrvnihoPredchudce; index++)
+                    for (index = v.IndexPrvnihoPredchudce; index < v.PocetPredchudcu + v.IndexPrvnihoPredchudce; index++)
                     {
                         tempHrana = (Hrana)graf.predchudci[index];
                         hranaAdt = new ADTHrana(tempHrana.Vrchol1.GetKlic(), tempHrana.Vrchol2.GetKlic());
@@ -354,7 +354,7 @@ namespace DiplomovaPrace
             Hrana h;
             foreach (Hrana hrana in graf.naslednici)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 // The real durations are parked in DocasneOhodnoceni while every weight is set to
                 // 1, so that the topological pass counts levels instead of time. They are put back
                 // at the end of the topological part.
@@ -405,7 +405,7 @@ namespace DiplomovaPrace
             }
             foreach (Hrana hrana in graf.naslednici)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 h.Data.Ohodnoceni = h.Data.DocasneOhodnoceni;
             }
             graf.Prohlidka(graf.ZpristupniPocatecniUzel());
@@ -535,7 +535,7 @@ namespace DiplomovaPrace
             graf.VlozVrchol(nula);
             foreach (Hrana hrana in cinnosti)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 if (h.Data.PoleHran == null)
                 {
                     Vrchol v1;
@@ -581,7 +581,7 @@ namespace DiplomovaPrace
                         tempH.Vrchol2.SetKlic(v2.Klic.GetKlic());
                         novaHrana.Data.Nazev = "Fiktivní činnost";
                         novaHrana.Data.Ohodnoceni = 0;
-                        novaHrana.Data.Typ = Hrana.TypHrany.Fiktivni;
+                        novaHrana.Data.Typ = TypHrany.Fiktivni;
 
                         graf.VlozHranu(novaHrana);
                     }
@@ -598,7 +598,7 @@ namespace DiplomovaPrace
                 cinnosti.Clear();
                 foreach (Hrana hrana in c)
                 {
-                    h = (Hrana)hrana;
+                    h = hrana;
                     cinnosti.Add(h);
                 }
                 if (c.Count == 0) return 0;
@@ -610,7 +610,7 @@ namespace DiplomovaPrace
             // only once every activity has been placed.
             foreach (Hrana hrana in visited)
             {
-                h = (Hrana)hrana;
+                h = hrana;
                 cinnosti.OdeberHranu(h);
             }
             bool visitedAll = true;
@@ -621,7 +621,7 @@ namespace DiplomovaPrace
                 int maximumHran = 0;
                 foreach (Hrana hrana in cinnosti)
                 {
-                    h = (Hrana)hrana;
+                    h = hrana;
                     visitedAll = true;
                     for (int j = 0; j < h.Data.PoleHran.Length; j++)
                     {
@@ -724,7 +724,7 @@ namespace DiplomovaPrace
                                         ho.Vrchol2.SetKlic(v2.Klic.GetKlic()) ;
                                         novaHrana.Data.Nazev = "Fiktivní činnost";
                                         novaHrana.Data.Ohodnoceni = 0;
-                                        novaHrana.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                        novaHrana.Data.Typ = TypHrany.Fiktivni;
                                         
                                         graf.VlozHranu(novaHrana);
 
@@ -791,7 +791,7 @@ namespace DiplomovaPrace
                                             novaHrana.Vrchol2.SetKlic(predchudce.Klic.GetKlic());
                                             novaHrana.Data.Nazev = "Fiktivní činnost";
                                             novaHrana.Data.Ohodnoceni = 0;
-                                            novaHrana.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                            novaHrana.Data.Typ = TypHrany.Fiktivni;
 
                                             graf.VlozHranu(novaHrana);
 
@@ -836,7 +836,7 @@ namespace DiplomovaPrace
                                                 spojka.Vrchol2.SetKlic(v3.Klic.GetKlic());
                                                 spojka.Data.Nazev = "Fiktivní činnost";
                                                 spojka.Data.Ohodnoceni = 0;
-                                                spojka.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                                spojka.Data.Typ = TypHrany.Fiktivni;
                                                 graf.VlozHranu(spojka);
                                                 ho.Vrchol1.SetKlic(v3.Klic.GetKlic());
                                                 predchudce = v3;
@@ -882,7 +882,7 @@ namespace DiplomovaPrace
                                         tempHrana2.Vrchol2.SetKlic(v2.Klic.GetKlic());
                                         novaHrana.Data.Nazev = "Fiktivní činnost";
                                         novaHrana.Data.Ohodnoceni = 0;
-                                        novaHrana.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                        novaHrana.Data.Typ = TypHrany.Fiktivni;
                                         
                                         graf.VlozHranu(novaHrana);
                                     }
@@ -906,7 +906,7 @@ namespace DiplomovaPrace
                     // shorter each time and cannot run forever.
                     foreach (Hrana hrana in visited)
                     {
-                        h = (Hrana)hrana;
+                        h = hrana;
                         cinnosti.OdeberHranu(h);
                         nowVisit.OdeberHranu(h);
 
@@ -944,7 +944,7 @@ namespace DiplomovaPrace
                         // Removing and re-inserting the arrows while iterating over predecessor
                         // indices depends on graf.predchudci keeping its order. This loop relies
                         // on that.
-                        for (int k = (int)vrchol.IndexPrvnihoPredchudce; k < vrchol.IndexPrvnihoPredchudce + vrchol.PocetPredchudcu; k++)
+                        for (int k = vrchol.IndexPrvnihoPredchudce; k < vrchol.IndexPrvnihoPredchudce + vrchol.PocetPredchudcu; k++)
                         {
                             Hrana hranaTemp = (Hrana)graf.predchudci[k];
                             tempV5 = new Vrchol(hranaTemp.Vrchol2.GetKlic());
@@ -965,7 +965,7 @@ namespace DiplomovaPrace
                                 hranaTemp.Vrchol2.SetKlic(v2.Klic.GetKlic());
                                 novaHrana.Data.Nazev = "Fiktivní činnost";
                                 novaHrana.Data.Ohodnoceni = 0;
-                                novaHrana.Data.Typ = Hrana.TypHrany.Fiktivni;
+                                novaHrana.Data.Typ = TypHrany.Fiktivni;
 
                                 graf.VlozHranu(novaHrana);
                             }
@@ -976,7 +976,7 @@ namespace DiplomovaPrace
             }
             foreach (Vrchol vrchol in visited3)
             {
-                tempV5 = (Vrchol)vrchol;
+                tempV5 = vrchol;
                 graf.OdeberVrchol(tempV5);
             }
             return 0;

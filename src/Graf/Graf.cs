@@ -1389,7 +1389,7 @@ namespace DiplomovaPrace
 
             foreach (Hrana fiktivniHrana in naslednici)
             {
-                if (fiktivniHrana.Data.Typ == 2)
+                if (fiktivniHrana.Data.Typ == TypHrany.Fiktivni)
                 {
                     Vrchol pom = new Vrchol(fiktivniHrana.Vrchol1.GetKlic());
                     pom = (Vrchol)this.vrcholy[this.vrcholy.Najdi(pom, 0)];
@@ -2123,13 +2123,13 @@ namespace DiplomovaPrace
                     }
                     switch (polozka.Data.Typ)
                     {
-                        case 0://cinnost
+                        case TypHrany.Normalni://cinnost
                             this.KresliHranu(g, nastaveni, polozka, 0);
                             break;
                         case 1://rezerva
                             this.KresliHranu(g, nastaveni, polozka, 3);
                             break;
-                        case 2://fiktivni
+                        case TypHrany.Fiktivni://fiktivni
                             this.KresliHranu(g, nastaveni, polozka, 4);
                             break;
                         case 3://zavislost
@@ -2148,7 +2148,7 @@ namespace DiplomovaPrace
                         polozka = (Hrana)item;
                         switch (polozka.Data.Typ)
                         {
-                            case 0:
+                            case TypHrany.Normalni:
                                 KresliHranu(g, nastaveni, polozka, 2);
                                 break;
                             case 3:

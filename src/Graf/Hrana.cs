@@ -51,15 +51,6 @@ namespace DiplomovaPrace
 		private bool kreslit = false;
 		private System.Drawing.Point stred;
 
-		/// <summary>
-		/// Typy hran pod jménem, které používá tabulková editace
-		/// </summary>
-		public static class TypHrany
-		{
-			public const int Normalni = DiplomovaPrace.TypHrany.Normalni;
-			public const int Fiktivni = DiplomovaPrace.TypHrany.Fiktivni;
-		}
-
 		public Hrana() {}
 
 		public Hrana(KlicVrchol v1, KlicVrchol v2)

@@ -654,32 +654,32 @@ namespace DiplomovaPrace
                 this.pesimistickyTextBox.Text = hrana.Data.B.ToString();
                 this.zkratkaTextBox.Text = hrana.Data.Zkratka;
                 this.informaceRichTextBox.Text = hrana.Data.Info;
-                int chyba = 0;
+                int poradi = 0;
                 string pom;
                 
                 // The index is found by comparing strings against the items added in the
                 // constructor. If the key is not among them, nothing is selected and the close
                 // check will demand a node.
-                foreach(object ded in this.pocatekComboBox.Items)
+                foreach(object polozka in this.pocatekComboBox.Items)
                 {
-                    pom = (string)ded;
+                    pom = (string)polozka;
                     if (pom == hrana.Vrchol1.GetKlic())
                     {
-                        this.pocatekComboBox.SelectedIndex = chyba;
+                        this.pocatekComboBox.SelectedIndex = poradi;
                         break;
                     }
-                    chyba++;
+                    poradi++;
                 }
-                chyba = 0;
-                foreach (object ded in this.konecComboBox.Items)
+                poradi = 0;
+                foreach (object polozka in this.konecComboBox.Items)
                 {
-                    pom = (string)ded;
+                    pom = (string)polozka;
                     if (pom == hrana.Vrchol2.GetKlic())
                     {
-                        this.konecComboBox.SelectedIndex = chyba;
+                        this.konecComboBox.SelectedIndex = poradi;
                         break;
                     }
-                    chyba++;
+                    poradi++;
                 }
                 this.VypisZdrojuHrany();
             }

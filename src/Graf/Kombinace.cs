@@ -100,9 +100,8 @@ namespace DiplomovaPrace
             long f = 1;
             while (n > 0)
             {
-                long f1 = f;
-                f = checked(f1 * n);
-                n = checked(n - 1);
+                f = checked(f * n);
+                n--;
             }
             return f;
         }

@@ -283,7 +283,7 @@ namespace DiplomovaPrace
             IntPtr brush = ApiGdi.CreateSolidBrush(ApiGdi.RGB(140, 0, 0));
             IntPtr oldBrush = ApiGdi.SelectObject(myHdc, brush);
 
-            int updatedOldRop = ApiGdi.SetROP2(myHdc, ApiGdi.R2_NOTXORPEN);
+            int oldRop = ApiGdi.SetROP2(myHdc, ApiGdi.R2_NOTXORPEN);
             ApiGdi.Ellipse(myHdc, this.souradniceX - velikost, this.souradniceY - velikost,
                 this.souradniceX + velikost, this.souradniceY + velikost);
             // The original pen, brush and raster mode are restored before the created objects are
@@ -293,7 +293,7 @@ namespace DiplomovaPrace
             ApiGdi.DeleteObject(penStyle);
             ApiGdi.SelectObject(myHdc, oldBrush);
             ApiGdi.DeleteObject(brush);
-            ApiGdi.SetROP2(myHdc, updatedOldRop);
+            ApiGdi.SetROP2(myHdc, oldRop);
             g.ReleaseHdc(myHdc);
         }
         #endregion

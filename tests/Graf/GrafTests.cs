@@ -187,7 +187,7 @@ namespace DiplomovaPrace.Tests.Graf
             foreach (var (z, d) in new[] { ("V0002", "V0003"), ("V0002", "V0004") })
             {
                 Hrana f = hrana(z, d, "Fiktivní činnost", 0);
-                f.Data.Typ = Hrana.TypHrany.Fiktivni;
+                f.Data.Typ = TypHrany.Fiktivni;
                 graf.VlozHranu(f);
             }
             var dialog = new DialogTabulkovaEditace(graf) { TypEditace = "CPM" };
@@ -252,7 +252,7 @@ namespace DiplomovaPrace.Tests.Graf
             {
                 string uzel = fronta.Dequeue();
                 foreach (Hrana h in hrany.Where(h => h.Vrchol2.GetKlic() == uzel))
-                    if (h.Data.Typ == Hrana.TypHrany.Fiktivni) fronta.Enqueue(h.Vrchol1.GetKlic()); else vysledek.Add(h.Data.Zkratka);
+                    if (h.Data.Typ == TypHrany.Fiktivni) fronta.Enqueue(h.Vrchol1.GetKlic()); else vysledek.Add(h.Data.Zkratka);
             }
             return string.Join(",", vysledek);
         }
