@@ -15,8 +15,7 @@ namespace DiplomovaPrace
         {
             // Thin wrappers: each Create method only calls the matching constructor with the same
             // arguments.
-            Division d = new Division(name, numberOfGroups);
-            return d;
+            return new Division(name, numberOfGroups);
         }
         /// <summary>
         /// static function to build Groups wtih parameters(round, nameOfDivision, numberOfGroup, numberOfTeams) object
@@ -30,8 +29,7 @@ namespace DiplomovaPrace
         {
             // Parameters are passed in the same order the Group constructor takes them: round,
             // division name, group number, team count.
-            Group d = new Group(round, nameOfDivision, numberOfGroup, numberOfTeams);
-            return d;
+            return new Group(round, nameOfDivision, numberOfGroup, numberOfTeams);
         }
         /// <summary>
         /// static function to build TeamInGroup wtih parameters(team, NumberOfMatches) object
@@ -43,8 +41,7 @@ namespace DiplomovaPrace
         {
             // The second argument is the group's team count, used as NumberOfMatches by the caller
             // in Director.
-            TeamInGroup d = new TeamInGroup(team,NumberOfMatches);
-            return d;
+            return new TeamInGroup(team,NumberOfMatches);
         }
         /// <summary>
         /// static function to build Match wtih parameters(home,away) object
@@ -56,8 +53,7 @@ namespace DiplomovaPrace
         {
             // Home and away keep the order given by the caller, which reads them from the
             // "home-away" pairing string.
-            Match d = new Match(home,away);
-            return d;
+            return new Match(home,away);
         }
         /// <summary>
         ///  static function to build Game object
@@ -66,8 +62,7 @@ namespace DiplomovaPrace
         public static Game CreateGame()
         {
             // Game and Set are created empty. Director adds the sets and games to them afterwards.
-            Game d = new Game();
-            return d;
+            return new Game();
         }
         /// <summary>
         /// static function to build Set object
@@ -75,8 +70,7 @@ namespace DiplomovaPrace
         /// <returns></returns>
         public static Set CreateSet()
         {
-            Set d = new Set();
-            return d;
+            return new Set();
         }
     }
 }

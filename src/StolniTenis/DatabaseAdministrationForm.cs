@@ -95,8 +95,7 @@ namespace DiplomovaPrace
                 // players are also missing.
                 if (tb_adminName.Text == string.Empty)
                 {
-                    MissingNameException ex = new MissingNameException("Družstvo nemá název!");
-                    throw ex;
+                    throw new MissingNameException("Družstvo nemá název!");
                 }
                 // Players 1 to 3 are required and player 4 is optional. This matches the
                 // three-or-four-player rule the message states.
@@ -119,8 +118,7 @@ namespace DiplomovaPrace
                 }
                 else
                 {
-                    MissingPlayerException ex = new MissingPlayerException("Družstvo musí obsahovat minimálně 3 hráče");
-                    throw ex;
+                    throw new MissingPlayerException("Družstvo musí obsahovat minimálně 3 hráče");
                 }
             }
             catch (MissingNameException ex)
@@ -162,8 +160,7 @@ namespace DiplomovaPrace
                 {
                     // NullReferenceException is used here only as a signal for "nothing selected"
                     // and is caught by the first handler below.
-                    NullReferenceException ex = new NullReferenceException("Není vybráno žádné družstvo");
-                    throw ex;
+                    throw new NullReferenceException("Není vybráno žádné družstvo");
                 }
                 // Only the name cell is read. The Team passed to DeleteTeam is built from the name
                 // alone, without its players.
@@ -206,8 +203,7 @@ namespace DiplomovaPrace
             {
                 if(lv_teamList.SelectedItems.Count == 0)
                 {
-                    NullReferenceException ex = new NullReferenceException("Není vybráno žádné družstvo");
-                    throw ex;
+                    throw new NullReferenceException("Není vybráno žádné družstvo");
                 }
                 // The boxes are filled from the list view cells, not from the database. They show
                 // what was listed at the last refresh.

@@ -38,8 +38,7 @@ namespace DiplomovaPrace
                 }
                 else
                 {
-                    IndexOutOfRangeException Ex = new IndexOutOfRangeException("Špatný počet divizí");
-                    throw Ex;
+                    throw new IndexOutOfRangeException("Špatný počet divizí");
                 }
 
                 Division d = Builder.CreateDivision(name, numberOfGroups);

@@ -89,8 +89,7 @@ namespace DiplomovaPrace
                 // its Balls value is zero, so trailing empty sets are allowed.
                 if ((result.HomePoints == 3 || result.AwayPoints == 3) && Sets[i].Balls != 0)
                 { 
-                    OverflowException of = new OverflowException("Nelogicky zadané sety");
-                    throw of;
+                    throw new OverflowException("Nelogicky zadané sety");
                 }
                 // Each set scores 1:0 or 0:1; a set scoring neither adds nothing to either side.
                 if (Sets[i].CalculateScore().HomePoints == 1) result.HomePoints += 1;
@@ -104,8 +103,7 @@ namespace DiplomovaPrace
                  // 2:3 is rejected as 2:3 has no winner.
                  if (result.HomePoints != 3 && result.AwayPoints != 3)
                 {
-                    FormatException fe = new FormatException("Špatně zadané sety!");
-                    throw fe;
+                    throw new FormatException("Špatně zadané sety!");
                 }
                 else return result;
             }

@@ -148,8 +148,7 @@ namespace DiplomovaPrace
                             {
                                 // A match in a row whose team is on neither side means the data is
                                 // inconsistent.
-                                DataException de = new DataException("chyba při výpisu skóre jednotlivých zápasů ve skupině");
-                                throw de;
+                                throw new DataException("chyba při výpisu skóre jednotlivých zápasů ve skupině");
                             }
                             lvItem.SubItems[j + 1].Text = vysledek;
                         }
@@ -335,8 +334,7 @@ namespace DiplomovaPrace
                     // A result can be entered only after the line-ups of both sides have been set.
                     if (m.HomePlayers.Count == 0 || m.AwayPlayers.Count == 0)
                     {
-                        ArgumentNullException n = new ArgumentNullException(null, "Nejdříve se musí nastavit pořadí hráčů");
-                        throw n;
+                        throw new ArgumentNullException(null, "Nejdříve se musí nastavit pořadí hráčů");
                     }
                     MatchForm f = new MatchForm();
                     f.Match = m;

@@ -227,8 +227,7 @@ namespace DiplomovaPrace
                                             {
                                                 // Thrown to leave every loop at once and report the
                                                 // missing slot.
-                                                DataException ex = new DataException("Nebyl vložen tým do skupiny.");
-                                                throw ex;
+                                                throw new DataException("Nebyl vložen tým do skupiny.");
                                             }
                                         }
                                     }

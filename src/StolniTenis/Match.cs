@@ -164,8 +164,7 @@ namespace DiplomovaPrace
                 // TurnamentSettings.NumberOfGames; e.g. 9 configured games with 5:3 throws.
                 if (s.HomePoints + s.AwayPoints != TurnamentSettings.NumberOfGames)
                 {
-                    System.ArgumentException e = new ArgumentException("Špatně spočítané body!");
-                    throw e;
+                    throw new ArgumentException("Špatně spočítané body!");
                 }
                 else
                 {
@@ -177,9 +176,9 @@ namespace DiplomovaPrace
         public override String ToString()
         {
             System.Text.StringBuilder sb = new StringBuilder();
-            sb.Append(HomeTeam.Name.ToString());
+            sb.Append(HomeTeam.Name);
             sb.Append(" - ");
-            sb.Append(AwayTeam.Name.ToString());
+            sb.Append(AwayTeam.Name);
             sb.Append(" = ");
             // Calls CalculateScore, so ToString throws for a partly scored match.
             sb.Append(CalculateScore().ToString());

@@ -185,7 +185,7 @@ namespace DiplomovaPrace
                     PdfPTable innerHomeTable = CreatePaperTableHomeTeam(group.Rows[numberOfTeam[0] - 1].Matches[numberOfTeam[1] - 1], group.Division, group.GroupNumber, round);
                     PdfPCell homeTeam = new PdfPCell(innerHomeTable);
 
-                    homeTeam.HorizontalAlignment = 0;
+                    homeTeam.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                     homeTeam.BorderWidth = 0;
                     homeTeam.BorderWidthBottom = 1;
                     homeTeam.PaddingBottom = 30;
@@ -201,7 +201,7 @@ namespace DiplomovaPrace
                     PdfPTable innerAwayTable = CreatePaperTableAwayTeam(group.Rows[numberOfTeam[0] - 1].Matches[numberOfTeam[1] - 1], group.Division, group.GroupNumber, round);
                     PdfPCell awayTeam = new PdfPCell(innerAwayTable);
                     
-                    awayTeam.HorizontalAlignment = 2;
+                    awayTeam.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
                     awayTeam.BorderWidth = 0;
                     awayTeam.BorderWidthBottom = 1;
                     awayTeam.BorderWidthLeft = 1;
@@ -226,7 +226,7 @@ namespace DiplomovaPrace
                     PdfPTable innerHomeTable = CreatePaperTableHomeTeam(group.Rows[numberOfTeam[0] - 1].Matches[numberOfTeam[1] - 1], group.Division, group.GroupNumber, round);
                     PdfPCell homeTeam = new PdfPCell(innerHomeTable);
 
-                    homeTeam.HorizontalAlignment = 0;
+                    homeTeam.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                     homeTeam.BorderWidth = 0;
                     homeTeam.BorderWidthBottom = 1;
                     homeTeam.PaddingBottom = 30;
@@ -240,7 +240,7 @@ namespace DiplomovaPrace
                     PdfPTable innerAwayTable = CreatePaperTableAwayTeam(group.Rows[numberOfTeam[0] - 1].Matches[numberOfTeam[1] - 1], group.Division, group.GroupNumber, round);
                     PdfPCell awayTeam = new PdfPCell(innerAwayTable);
                     
-                    awayTeam.HorizontalAlignment = 2;
+                    awayTeam.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
                     awayTeam.BorderWidth = 0;
                     awayTeam.BorderWidthBottom = 1;
                     awayTeam.BorderWidthLeft = 1;
@@ -271,7 +271,7 @@ namespace DiplomovaPrace
             table.LockedWidth = true;
             float[] widths = new float[] { 115, 75, 40 };
             table.SetWidths(widths);
-            table.HorizontalAlignment = 0;
+            table.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
 
             Paragraph head = new Paragraph("ABC", font3);
             Paragraph details = new Paragraph("Div: " + division + "   Sk:" + numberOfGroup + "   Kolo: " + round, font);
@@ -282,7 +282,7 @@ namespace DiplomovaPrace
             PdfPCell detailsCell = new PdfPCell(details);
             detailsCell.BorderWidth = 0;
             detailsCell.Colspan = 2;
-            detailsCell.HorizontalAlignment = Element.ALIGN_RIGHT;
+            detailsCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
 
             table.AddCell(headCell);
             table.AddCell(detailsCell);
@@ -294,7 +294,7 @@ namespace DiplomovaPrace
 
             PdfPCell awayTeamName = new PdfPCell(new Phrase("(" + match.AwayTeam.Name + ")", font3));
             awayTeamName.BorderWidthTop =0;
-            awayTeamName.HorizontalAlignment = 2;
+            awayTeamName.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
             awayTeamName.Colspan = 3;
             table.AddCell(awayTeamName);
 
@@ -319,7 +319,7 @@ namespace DiplomovaPrace
             table.LockedWidth = true;
             float[] widths = new float[] { 115, 75, 40 };
             table.SetWidths(widths);
-            table.HorizontalAlignment = 2;
+            table.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
 
             Paragraph head = new Paragraph("XYZ", font3);
             Paragraph details = new Paragraph("Div: " + division + "   Sk:" + numberOfGroup + "   Kolo: " + round, font);
@@ -330,7 +330,7 @@ namespace DiplomovaPrace
             PdfPCell detailsCell = new PdfPCell(details);
             detailsCell.BorderWidth = 0;
             detailsCell.Colspan = 2;
-            detailsCell.HorizontalAlignment = Element.ALIGN_RIGHT;
+            detailsCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
 
             table.AddCell(headCell);
             table.AddCell(detailsCell);
@@ -341,7 +341,7 @@ namespace DiplomovaPrace
             table.AddCell(awayTeamName);
 
             PdfPCell homeTeamName = new PdfPCell(new Phrase("(" + match.HomeTeam.Name + ")", font3));
-            homeTeamName.HorizontalAlignment = 2;
+            homeTeamName.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
             homeTeamName.BorderWidthTop = 0;
             homeTeamName.Colspan = 3;
             table.AddCell(homeTeamName);
@@ -422,7 +422,7 @@ namespace DiplomovaPrace
             // only its first digit.
             PdfPCell cell = new PdfPCell(new Phrase("Div: " + nameOfGroup[0] + "   Sk:" + nameOfGroup[1], font));
             cell.Colspan = 12;
-            cell.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+            cell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
             cell.Border = PdfPCell.NO_BORDER;
             table.AddCell(cell);
 
@@ -436,7 +436,7 @@ namespace DiplomovaPrace
 
             PdfPCell cell4 = new PdfPCell(new Phrase("Jednotlivé výsledky", font));
             cell4.Colspan = 12;
-            cell4.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell4.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell4);
 
             table.AddCell(" ");
@@ -449,17 +449,17 @@ namespace DiplomovaPrace
 
             PdfPCell cell7 = new PdfPCell(new Phrase("Jednotlivé sady", font));
             cell7.Colspan = 5;
-            cell7.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell7.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell7);
 
             PdfPCell cell8 = new PdfPCell(new Phrase("Sady", font));
             cell8.Colspan = 2;
-            cell8.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell8.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell8);
 
             PdfPCell cell9 = new PdfPCell(new Phrase("Body", font));
             cell9.Colspan = 2;
-            cell9.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell9.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell9);
             
 
@@ -468,16 +468,16 @@ namespace DiplomovaPrace
             PdfPCell tempCell = new PdfPCell(new Phrase("    :"));
             // Reads match.Games up to TurnamentSettings.NumberOfGames. Games must hold at least
             // that many entries, or the indexer throws.
-            for (int cell10 = 0; cell10 < TurnamentSettings.NumberOfGames; cell10++)
+            for (int gameIndex = 0; gameIndex < TurnamentSettings.NumberOfGames; gameIndex++)
             {
-                PdfPCell cell1 = new PdfPCell(new Phrase((cell10 + 1).ToString()));
-                cell1.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                PdfPCell cell1 = new PdfPCell(new Phrase((gameIndex + 1).ToString()));
+                cell1.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
                 table.AddCell(cell1);
 
-                PdfPCell cell11 = new PdfPCell(new Phrase(match.Games[cell10].Home.ToString(), font));
+                PdfPCell cell11 = new PdfPCell(new Phrase(match.Games[gameIndex].Home.ToString(), font));
                 table.AddCell(cell11);
 
-                PdfPCell cell12 = new PdfPCell(new Phrase(match.Games[cell10].Away.ToString(), font));
+                PdfPCell cell12 = new PdfPCell(new Phrase(match.Games[gameIndex].Away.ToString(), font));
                 table.AddCell(cell12);
 
                 table.AddCell(tempCell);
@@ -505,7 +505,7 @@ namespace DiplomovaPrace
             table.LockedWidth = true;
             float[] widths = new float[] { 70, 130 };
             table.SetWidths(widths);
-            table.HorizontalAlignment = 1;
+            table.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
 
             PdfPCell cell = new PdfPCell(new Phrase("Bodů", font));
             table.AddCell(cell);
@@ -644,7 +644,7 @@ namespace DiplomovaPrace
 
 
             PdfPCell cell = new PdfPCell(new Phrase("Družstvo", font));
-            cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell);
 
             // Opponent numbers head all columns except the name column and the last three, which
@@ -652,20 +652,20 @@ namespace DiplomovaPrace
             for (int i = 0; i < lv.Columns.Count - 3; i++)
             {
                 PdfPCell cell3 = new PdfPCell(new Phrase((i + 1).ToString(), font));
-                cell3.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+                cell3.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 table.AddCell(cell3);
             }
 
             PdfPCell cell1 = new PdfPCell(new Phrase("Skore", font));
-            cell1.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell1);
 
             PdfPCell cell2 = new PdfPCell(new Phrase("Body", font));
-            cell2.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell2);
 
             PdfPCell cell4 = new PdfPCell(new Phrase("Pořadí", font));
-            cell4.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+            cell4.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             table.AddCell(cell4);
 
 
@@ -679,7 +679,7 @@ namespace DiplomovaPrace
                     if (j == lv.Columns.Count || lv.Items[i].SubItems[j].Text == "0:0")
                     {
                         PdfPCell cell5 = new PdfPCell(new Phrase("", font));
-                        cell5.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+                        cell5.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                         table.AddCell(cell5);
                     }
                     else
@@ -687,7 +687,7 @@ namespace DiplomovaPrace
                         PdfPCell cell5 = new PdfPCell(new Phrase(lv.Items[i].SubItems[j].Text, font));
                         if (j != 0)
                         {
-                            cell5.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+                            cell5.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                         }
                         table.AddCell(cell5);
                     }

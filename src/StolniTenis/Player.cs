@@ -52,8 +52,7 @@ namespace DiplomovaPrace
 
             if ((partsName.Length < 2 || partsName.Length > 3) || partsName[1] == string.Empty)
             {
-                InvalidDataException ex = new InvalidDataException("Nesprávně zadaný hráč");
-                throw ex;
+                throw new InvalidDataException("Nesprávně zadaný hráč");
             }
 
             this.secondName = partsName[0];

@@ -81,8 +81,7 @@ namespace DiplomovaPrace
             IList<Team> teamsFromDB = db.Query<Team>(delegate(Team t) { return t.Name == this.Name; });
             if (teamsFromDB.Count == 0)
             {
-                ArgumentException ex = new ArgumentException("Team není v databázi");
-                throw ex;
+                throw new ArgumentException("Team není v databázi");
             }
             else
             {
