@@ -19,21 +19,21 @@ namespace DiplomovaPrace
 
             if (obdelnik != null)
                 workbook.Worksheets.Add(vratWorkSheet(obdelnik, excelApp, "IntervalObdelnik"),
-                                           System.Reflection.Missing.Value,
-                                           System.Reflection.Missing.Value,
-                                           System.Reflection.Missing.Value);
+                                           missing,
+                                           missing,
+                                           missing);
 
            if (kruh != null)
                 workbook.Worksheets.Add(vratWorkSheet(kruh, excelApp, "IntervalKruh"),
-                                            System.Reflection.Missing.Value,
-                                            System.Reflection.Missing.Value,
-                                            System.Reflection.Missing.Value);
+                                            missing,
+                                            missing,
+                                            missing);
 
            if (nejblizsi != null)
                 workbook.Worksheets.Add(vratWorkSheet(nejblizsi, excelApp, "Nejblizsi"),
-                                            System.Reflection.Missing.Value,
-                                            System.Reflection.Missing.Value,
-                                            System.Reflection.Missing.Value);
+                                            missing,
+                                            missing,
+                                            missing);
 
             // Removes the first sheet by position, assuming the added ones went elsewhere; with no
             // lists given, this may delete the only sheet.

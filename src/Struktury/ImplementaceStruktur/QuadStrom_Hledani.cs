@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DiplomovaPrace.QuadStromStruktura;
-using DiplomovaPrace.ImplementaceStruktur;
 using System.Windows.Forms.DataVisualization.Charting;
 using DiplomovaPrace.Rozhrani;
 
