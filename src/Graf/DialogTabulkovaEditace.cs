@@ -917,26 +917,25 @@ namespace DiplomovaPrace
             // Ending nodes are merged: every node with no outgoing arrows, except the first one
             // found, has its incoming arrows sent to that first end node. The emptied nodes, and
             // any node with no arrows at all, are then deleted. This leaves one end node.
-            PoleVrcholu visited3 = new PoleVrcholu();
+            PoleVrcholu toDelete = new PoleVrcholu();
             PoleVrcholu allNodes = new PoleVrcholu();
             foreach (Vrchol vrchol in graf.vrcholy)
             {
                 allNodes.Add(vrchol);
             }
             bool isFirst = false;
-            Vrchol tempV2 = null;
-            Vrchol tempV5 = null;
+            Vrchol firstEnd = null;
             foreach (Vrchol vrchol in allNodes)
             {
                 if (vrchol.PocetNasledniku == 0 && vrchol.PocetPredchudcu == 0)
                 {
-                    visited3.Add(vrchol);
+                    toDelete.Add(vrchol);
                 }
                 if (vrchol.PocetNasledniku == 0 && vrchol.PocetPredchudcu > 0)
                 {
                     if (isFirst == false)
                     {
-                        tempV2 = vrchol;
+                        firstEnd = vrchol;
                         isFirst = true;
                     }
                     else
@@ -947,10 +946,9 @@ namespace DiplomovaPrace
                         for (int k = vrchol.IndexPrvnihoPredchudce; k < vrchol.IndexPrvnihoPredchudce + vrchol.PocetPredchudcu; k++)
                         {
                             Hrana hranaTemp = (Hrana)graf.predchudci[k];
-                            tempV5 = new Vrchol(hranaTemp.Vrchol2.GetKlic());
-                            visited3.Add(tempV5);
+                            toDelete.Add(new Vrchol(hranaTemp.Vrchol2.GetKlic()));
                             graf.OdeberHranu(hranaTemp);
-                            hranaTemp.Vrchol2.SetKlic(tempV2.Klic.GetKlic());
+                            hranaTemp.Vrchol2.SetKlic(firstEnd.Klic.GetKlic());
                             if (graf.naslednici.Najdi(hranaTemp, 0) >= 0)
                             {
                                 Vrchol v2 = new Vrchol();
@@ -974,10 +972,9 @@ namespace DiplomovaPrace
                     }
                 }
             }
-            foreach (Vrchol vrchol in visited3)
+            foreach (Vrchol vrchol in toDelete)
             {
-                tempV5 = vrchol;
-                graf.OdeberVrchol(tempV5);
+                graf.OdeberVrchol(vrchol);
             }
             return 0;
 
