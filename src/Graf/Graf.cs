@@ -762,7 +762,7 @@ namespace DiplomovaPrace
             start.Vrchol.SigmaMin = 0;
             VyberVrcholuTU(grafVrcholy, mnozinaM);
             
-            TopologickeUsporadaniVrchol predchudce;
+            TopologickeUsporadaniVrchol naslednik;
             Hrana hranaX;
             int indexVrcholu1Hrany = -1;
             int indexNasledniku;
@@ -782,21 +782,21 @@ namespace DiplomovaPrace
                     // The message is only shown; the indexer on the next line then fails with
                     // index -1.
                     if (indexVrcholu1Hrany < 0) MessageBox.Show("TopolUspor chyba - 001");
-                    predchudce = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
-                    predchudce.OhodnoceniC = predchudce.OhodnoceniC - 1;
+                    naslednik = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
+                    naslednik.OhodnoceniC = naslednik.OhodnoceniC - 1;
 
                     // Keeps the largest start plus duration over all predecessors. The starting
                     // -infinity makes the first arriving edge always win.
-                    if (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni > predchudce.Vrchol.MinimalniCas)
+                    if (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni > naslednik.Vrchol.MinimalniCas)
                     {
-                        predchudce.Vrchol.MinimalniCas = start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni;
+                        naslednik.Vrchol.MinimalniCas = start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni;
                         // PERT variance of one activity is ((b-a)/6)^2. Example: a=2, b=8 gives
                         // 36/36 = 1. Variances add along the path that sets the maximum.
-                        predchudce.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
+                        naslednik.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
 
                         // Keeps the largest earliest time reached, which is the end vertex's time,
                         // the project length.
-                        doba = Math.Max(doba, predchudce.Vrchol.MinimalniCas);
+                        doba = Math.Max(doba, naslednik.Vrchol.MinimalniCas);
                     }
                 }
 
@@ -868,7 +868,7 @@ namespace DiplomovaPrace
 
             VyberVrcholuTU(grafVrcholy, mnozinaM);
             
-            TopologickeUsporadaniVrchol predchudce;
+            TopologickeUsporadaniVrchol naslednik;
             Hrana hranaX;
             int indexVrcholu1Hrany = -1;
             int indexNasledniku;
@@ -886,16 +886,16 @@ namespace DiplomovaPrace
                     vrchol1grafu.Vrchol.Klic.SetKlic(hranaX.Vrchol2.GetKlic());
                     indexVrcholu1Hrany = grafVrcholy.Najdi(vrchol1grafu, 0);
                     if (indexVrcholu1Hrany < 0) MessageBox.Show("TopolUspor chyba - 001");
-                    predchudce = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
-                    predchudce.OhodnoceniC = predchudce.OhodnoceniC - 1;
+                    naslednik = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
+                    naslednik.OhodnoceniC = naslednik.OhodnoceniC - 1;
 
-                    if (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni > predchudce.Vrchol.MinimalniCas)
+                    if (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni > naslednik.Vrchol.MinimalniCas)
                     {
-                        postup.Vloz("Uzel " + predchudce.Vrchol.Nazev + " - Původní ohodnocení: " + predchudce.Vrchol.MinimalniCas + " Nové ohodnocení: " + (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni));
-                        predchudce.Vrchol.MinimalniCas = start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni;
-                        predchudce.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
+                        postup.Vloz("Uzel " + naslednik.Vrchol.Nazev + " - Původní ohodnocení: " + naslednik.Vrchol.MinimalniCas + " Nové ohodnocení: " + (start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni));
+                        naslednik.Vrchol.MinimalniCas = start.Vrchol.MinimalniCas + hranaX.Data.Ohodnoceni;
+                        naslednik.Vrchol.SigmaMin = start.Vrchol.SigmaMin + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
 
-                        doba = Math.Max(doba, predchudce.Vrchol.MinimalniCas);
+                        doba = Math.Max(doba, naslednik.Vrchol.MinimalniCas);
                     }
                 }
 
@@ -958,7 +958,7 @@ namespace DiplomovaPrace
             start.Vrchol.MaximalniCas = 0;
             VyberVrcholuTU(grafVrcholy, mnozinaM);
 
-            TopologickeUsporadaniVrchol predchudce;
+            TopologickeUsporadaniVrchol naslednik;
             Hrana hranaX;
             int indexVrcholu1Hrany = -1;
             int indexNasledniku;
@@ -976,15 +976,15 @@ namespace DiplomovaPrace
                     vrchol1grafu.Vrchol.Klic.SetKlic(hranaX.Vrchol2.GetKlic());
                     indexVrcholu1Hrany = grafVrcholy.Najdi(vrchol1grafu, 0);
                     if (indexVrcholu1Hrany < 0) MessageBox.Show("TopolUspor chyba - 001");
-                    predchudce = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
-                    predchudce.OhodnoceniC = predchudce.OhodnoceniC - 1;
+                    naslednik = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
+                    naslednik.OhodnoceniC = naslednik.OhodnoceniC - 1;
 
-                    if (start.Vrchol.MaximalniCas + hranaX.Data.Ohodnoceni < predchudce.Vrchol.MaximalniCas)
+                    if (start.Vrchol.MaximalniCas + hranaX.Data.Ohodnoceni < naslednik.Vrchol.MaximalniCas)
                     {
-                        predchudce.Vrchol.MaximalniCas = start.Vrchol.MaximalniCas + hranaX.Data.Ohodnoceni;
+                        naslednik.Vrchol.MaximalniCas = start.Vrchol.MaximalniCas + hranaX.Data.Ohodnoceni;
 
                         // Only the end vertex gives the result, the shortest distance to it.
-                        if (predchudce.Vrchol.PocetNasledniku == 0) doba = predchudce.Vrchol.MaximalniCas;
+                        if (naslednik.Vrchol.PocetNasledniku == 0) doba = naslednik.Vrchol.MaximalniCas;
                     }
                 }
 
@@ -1050,7 +1050,7 @@ namespace DiplomovaPrace
             postup.Vloz("Koncový uzel: " + konec.Vrchol.Nazev + " má nejpozději možné ukončení: " + hodnotaCPM);
             VyberVrcholuTU(grafVrcholy, mnozinaM);
             
-            TopologickeUsporadaniVrchol nasledovnik;
+            TopologickeUsporadaniVrchol predchudce;
             Hrana hranaX;
             int indexVrcholu1Hrany = -1;
             int indexPredchudce;
@@ -1068,15 +1068,15 @@ namespace DiplomovaPrace
                     vrchol1grafu.Vrchol.Klic.SetKlic(hranaX.Vrchol1.GetKlic());//z Vrchol2
                     indexVrcholu1Hrany = grafVrcholy.Najdi(vrchol1grafu, 0);
                     if (indexVrcholu1Hrany < 0) MessageBox.Show("TU2 chyba - 001");
-                    nasledovnik = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
-                    nasledovnik.OhodnoceniC = nasledovnik.OhodnoceniC - 1;
+                    predchudce = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
+                    predchudce.OhodnoceniC = predchudce.OhodnoceniC - 1;
 
                     // Keeps the smallest value of successor latest time minus duration.
-                    if (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni < nasledovnik.Vrchol.MaximalniCas)
+                    if (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni < predchudce.Vrchol.MaximalniCas)
                     {
-                        postup.Vloz("Uzel " + nasledovnik.Vrchol.Nazev + " - Původní ohodnocení: " + nasledovnik.Vrchol.MaximalniCas + " Nové ohodnocení: " + (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni));
-                        nasledovnik.Vrchol.MaximalniCas = konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni;
-                        nasledovnik.Vrchol.SigmaMax = konec.Vrchol.SigmaMax + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
+                        postup.Vloz("Uzel " + predchudce.Vrchol.Nazev + " - Původní ohodnocení: " + predchudce.Vrchol.MaximalniCas + " Nové ohodnocení: " + (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni));
+                        predchudce.Vrchol.MaximalniCas = konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni;
+                        predchudce.Vrchol.SigmaMax = konec.Vrchol.SigmaMax + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
                     }
                 }
 
@@ -1156,7 +1156,7 @@ namespace DiplomovaPrace
             konec.CasoveOhodnoceni = 0;
             VyberVrcholuTU(grafVrcholy, mnozinaM);
 
-            TopologickeUsporadaniVrchol nasledovnik;
+            TopologickeUsporadaniVrchol predchudce;
             Hrana hranaX;
             int indexVrcholu1Hrany = -1;
             int indexPredchudce;
@@ -1174,13 +1174,13 @@ namespace DiplomovaPrace
                     vrchol1grafu.Vrchol.Klic.SetKlic(hranaX.Vrchol1.GetKlic());//z Vrchol2
                     indexVrcholu1Hrany = grafVrcholy.Najdi(vrchol1grafu, 0);
                     if (indexVrcholu1Hrany < 0) MessageBox.Show("TU2 chyba - 001");
-                    nasledovnik = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
-                    nasledovnik.OhodnoceniC = nasledovnik.OhodnoceniC - 1;
+                    predchudce = (TopologickeUsporadaniVrchol)grafVrcholy[indexVrcholu1Hrany];
+                    predchudce.OhodnoceniC = predchudce.OhodnoceniC - 1;
 
-                    if (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni < nasledovnik.Vrchol.MaximalniCas)
+                    if (konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni < predchudce.Vrchol.MaximalniCas)
                     {
-                        nasledovnik.Vrchol.MaximalniCas = konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni;
-                        nasledovnik.Vrchol.SigmaMax = konec.Vrchol.SigmaMax + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
+                        predchudce.Vrchol.MaximalniCas = konec.Vrchol.MaximalniCas - hranaX.Data.Ohodnoceni;
+                        predchudce.Vrchol.SigmaMax = konec.Vrchol.SigmaMax + Math.Pow(hranaX.Data.B - hranaX.Data.A, 2) / 36;
                     }
                 }
 
