@@ -1461,10 +1461,10 @@ namespace DiplomovaPrace
                 {
                     foreach (ZdrojHrany zdrojak in hrana.Data.zdrojeHrany)
                     {
-                        Zdroj zdrojObrana=new Zdroj ();
-                        zdrojObrana.Nazev = zdrojak.Nazev;
-                        zdrojObrana = (Zdroj)this.zdroje[this.zdroje.Najdi(zdrojObrana, 0)];
-                        if (zdrojObrana.AktualniKapacita < zdrojak.Spotreba && zdrojObrana.Obnovitelnost)
+                        Zdroj zdrojProjektu=new Zdroj ();
+                        zdrojProjektu.Nazev = zdrojak.Nazev;
+                        zdrojProjektu = (Zdroj)this.zdroje[this.zdroje.Najdi(zdrojProjektu, 0)];
+                        if (zdrojProjektu.AktualniKapacita < zdrojak.Spotreba && zdrojProjektu.Obnovitelnost)
                         {
                             parametry.chybaAlgoritmu = 1;
                             parametry.vypocetPostup.Vloz("Nedostatek zdrojů pro vykonání " + hrana.Data.Nazev);
