@@ -118,10 +118,6 @@ namespace DiplomovaPrace
                     {
                         result += 1;
                     }
-                    else
-                    {
-                        result = result;
-                    }
                 }
                 else
                 {
@@ -133,10 +129,6 @@ namespace DiplomovaPrace
                     else if (Matches[i].CalculateScore().HomePoints == Matches[i].CalculateScore().AwayPoints && Matches[i].CalculateScore().HomePoints != 0)
                     {
                         result += 1;
-                    }
-                    else
-                    {
-                        result = result;
                     }
                 }
             }
