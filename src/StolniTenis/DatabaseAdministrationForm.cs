@@ -101,17 +101,17 @@ namespace DiplomovaPrace
                 // three-or-four-player rule the message states.
                 if (tb_adminPlayer1.Text != string.Empty && tb_adminPlayer2.Text != string.Empty && tb_adminPlayer3.Text != string.Empty)
                 {
-                    Team t = new Team(System.Convert.ToString(tb_adminName.Text));
-                    Player p1 = new Player(System.Convert.ToString(tb_adminPlayer1.Text));
-                    Player p2 = new Player(System.Convert.ToString(tb_adminPlayer2.Text));
-                    Player p3 = new Player(System.Convert.ToString(tb_adminPlayer3.Text));
+                    Team t = new Team(tb_adminName.Text);
+                    Player p1 = new Player(tb_adminPlayer1.Text);
+                    Player p2 = new Player(tb_adminPlayer2.Text);
+                    Player p3 = new Player(tb_adminPlayer3.Text);
                     t.AddPlayer(p1);
                     t.AddPlayer(p2);
                     t.AddPlayer(p3);
                     // An empty fourth box adds no player, so the team is stored with three.
                     if(tb_adminPlayer4.Text != string.Empty)
                     {
-                        Player p4 = new Player(System.Convert.ToString(tb_adminPlayer4.Text));
+                        Player p4 = new Player(tb_adminPlayer4.Text);
                         t.AddPlayer(p4);
                     }
                     t.StoreTeam(Database);  
@@ -164,10 +164,10 @@ namespace DiplomovaPrace
                 }
                 // Only the name cell is read. The Team passed to DeleteTeam is built from the name
                 // alone, without its players.
-                String DeleteTeam = lv_teamList.SelectedItems[0].SubItems[0].Text;
-                Team t = new Team(DeleteTeam);
+                String teamName = lv_teamList.SelectedItems[0].SubItems[0].Text;
+                Team t = new Team(teamName);
 
-                DialogResult dialogResult = MessageBox.Show("Opravdu chcete smazat družsvto: " + DeleteTeam + "?", "Smazat družstvo", MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation);
+                DialogResult dialogResult = MessageBox.Show("Opravdu chcete smazat družsvto: " + teamName + "?", "Smazat družstvo", MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation);
 
                 // Nothing is removed unless the user confirms with Yes.
                 if (dialogResult == DialogResult.Yes)

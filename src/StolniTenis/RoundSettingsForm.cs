@@ -54,7 +54,7 @@ namespace DiplomovaPrace
                     // Stored values must lie within the control's Minimum and Maximum, or
                     // assigning Value throws. The ranges are 1–2 divisions, 1–6 groups and 2–8
                     // teams. A 0 is skipped, so the control keeps its designer default.
-                    num_division.Value = (Decimal) rs.NumberOfDivisions;
+                    num_division.Value = rs.NumberOfDivisions;
                 }
 
                 if (rs.NumberOfGroups[0] != 0) // je co nastavit v první divizi
@@ -65,7 +65,7 @@ namespace DiplomovaPrace
                     // current 1. That handler steps from the count in rs, which is n already, so
                     // it toggles no row. The rows are shown by the team checks that follow, and
                     // only when their stored count is non-zero.
-                    num_group1.Value = (Decimal) rs.NumberOfGroups[0];
+                    num_group1.Value = rs.NumberOfGroups[0];
                     // NumberOfTeams[d, g] is the team count of group g+1 in division d+1. For
                     // example, [0, 2] feeds the third row of the first division, num_team3a.
                     if (rs.NumberOfTeams[0, 0] != 0)
@@ -73,37 +73,37 @@ namespace DiplomovaPrace
                         num_team1a.Visible = true;
                         lb_team0a.Visible = true;
                         lb_team1a.Visible = true;
-                        num_team1a.Value = (Decimal) rs.NumberOfTeams[0, 0];
+                        num_team1a.Value = rs.NumberOfTeams[0, 0];
                     }
                     if (rs.NumberOfTeams[0, 1] != 0)
                     {
                         num_team2a.Visible = true;
                         lb_team2a.Visible = true;
-                        num_team2a.Value = (Decimal) rs.NumberOfTeams[0, 1];
+                        num_team2a.Value = rs.NumberOfTeams[0, 1];
                     }
                     if (rs.NumberOfTeams[0, 2] != 0)
                     {
                         num_team3a.Visible = true;
                         lb_team3a.Visible = true;
-                        num_team3a.Value = (Decimal) rs.NumberOfTeams[0, 2];
+                        num_team3a.Value = rs.NumberOfTeams[0, 2];
                     }
                     if (rs.NumberOfTeams[0, 3] != 0)
                     {
                         num_team4a.Visible = true;
                         lb_team4a.Visible = true;
-                        num_team4a.Value = (Decimal) rs.NumberOfTeams[0, 3];
+                        num_team4a.Value = rs.NumberOfTeams[0, 3];
                     }
                     if (rs.NumberOfTeams[0, 4] != 0)
                     {
                         num_team5a.Visible = true;
                         lb_team5a.Visible = true;
-                        num_team5a.Value = (Decimal) rs.NumberOfTeams[0, 4];
+                        num_team5a.Value = rs.NumberOfTeams[0, 4];
                     }
                     if (rs.NumberOfTeams[0, 5] != 0)
                     {
                         num_team6a.Visible = true;
                         lb_team6a.Visible = true;
-                        num_team6a.Value = (Decimal) rs.NumberOfTeams[0, 5];
+                        num_team6a.Value = rs.NumberOfTeams[0, 5];
                     }
                 }
                 // Setting num_group2.Value can raise num_group2_ValueChanged, which toggles the b
@@ -111,43 +111,43 @@ namespace DiplomovaPrace
                 if (rs.NumberOfGroups[1] != 0) // je co nastavit v druhé divizi
                 {
                     num_group2.Visible = true;
-                    num_group2.Value = (Decimal) rs.NumberOfGroups[1];
+                    num_group2.Value = rs.NumberOfGroups[1];
                     if (rs.NumberOfTeams[1, 0] != 0)
                     {
                         num_team1b.Visible = true;
                         lb_team0b.Visible = true;
                         lb_team1b.Visible = true;
-                        num_team1b.Value = (Decimal) rs.NumberOfTeams[1, 0];
+                        num_team1b.Value = rs.NumberOfTeams[1, 0];
                     }
                     if (rs.NumberOfTeams[1, 1] != 0)
                     {
                         num_team2b.Visible = true;
                         lb_team2b.Visible = true;
-                        num_team2b.Value = (Decimal) rs.NumberOfTeams[1, 1];
+                        num_team2b.Value = rs.NumberOfTeams[1, 1];
                     }
                     if (rs.NumberOfTeams[1, 2] != 0)
                     {
                         num_team3b.Visible = true;
                         lb_team3b.Visible = true;
-                        num_team3b.Value = (Decimal) rs.NumberOfTeams[1, 2];
+                        num_team3b.Value = rs.NumberOfTeams[1, 2];
                     }
                     if (rs.NumberOfTeams[1, 3] != 0)
                     {
                         num_team4b.Visible = true;
                         lb_team4b.Visible = true;
-                        num_team4b.Value = (Decimal) rs.NumberOfTeams[1, 3];
+                        num_team4b.Value = rs.NumberOfTeams[1, 3];
                     }
                     if (rs.NumberOfTeams[1, 4] != 0)
                     {
                         num_team5b.Visible = true;
                         lb_team5b.Visible = true;
-                        num_team5b.Value = (Decimal) rs.NumberOfTeams[1, 4];
+                        num_team5b.Value = rs.NumberOfTeams[1, 4];
                     }
                     if (rs.NumberOfTeams[1, 5] != 0)
                     {
                         num_team6b.Visible = true;
                         lb_team6b.Visible = true;
-                        num_team6b.Value = (Decimal) rs.NumberOfTeams[1, 5];
+                        num_team6b.Value = rs.NumberOfTeams[1, 5];
                     }
                 }
             }
