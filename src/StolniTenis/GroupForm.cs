@@ -235,12 +235,12 @@ namespace DiplomovaPrace
             str = str.Remove(0, 35);
             str = str.Remove(1);
             int round = Convert.ToInt32(str);
-            // The caption after "Skupina " is read for a one-digit group number.
-            string numberOfGroup = lb_group.Text.Remove(0, 8);
-            int gr = Convert.ToInt32(numberOfGroup.Remove(1));
+            // The caption after "Skupina " starts with the tournament round, read as one digit.
+            string captionAfterGroup = lb_group.Text.Remove(0, 8);
+            int turnamentRound = Convert.ToInt32(captionAfterGroup.Remove(1));
             try
             {
-                Pdf.CreatePDFPapers(Group, round, gr);
+                Pdf.CreatePDFPapers(Group, round, turnamentRound);
                 MessageBox.Show("Papírky pro " + str + ".kolo byly vytvořeny", "Vytvoření PDF",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Tomato marks the round sheets as printed.
