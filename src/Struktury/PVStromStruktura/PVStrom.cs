@@ -159,10 +159,9 @@ namespace DiplomovaPrace.PVStromStruktura
         {
             if (pomPole.Count == 0) return null;
 
-            // copyPole is the same list object, so sorting it reorders the caller's list in place.
-            List<T> copyPole = pomPole;
+            // Sorting reorders the caller's list in place.
             cmpV = CmpY;
-            copyPole.Sort(new ElementComparer(cmpV));
+            pomPole.Sort(new ElementComparer(cmpV));
             // After an ascending sort by Y, the last element has the highest Y; ties keep an order
             // the sort does not fix.
             return pomPole[pomPole.Count - 1];
