@@ -552,7 +552,7 @@ namespace DiplomovaPrace
                     } while (status >= 1);
                     Hrana tempH;
                     tempH = new Hrana(nula.Klic, v1.Klic);
-                    h.Kopie2(tempH);
+                    h.Kopie(tempH);
                     tempH.Data.Zkratka = h.Data.Zkratka;
                     h.Data.PoleHran = null;
                     h.Data.PoleHran = new ADTHrana[1];
@@ -697,7 +697,7 @@ namespace DiplomovaPrace
                                     predchudce = (Vrchol)graf.vrcholy[graf.vrcholy.Najdi(predchudce,0)];
 
                                     Hrana ho = new Hrana(predchudce.Klic, v1.Klic);
-                                    h.Kopie2(ho);
+                                    h.Kopie(ho);
                                     
                                     if (visited.Najdi(h,0) >= 0)
                                     {

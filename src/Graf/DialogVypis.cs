@@ -127,7 +127,7 @@ namespace DiplomovaPrace
         {
             informaceAlgoritmusListBox.Items.Clear();
             informaceAlgoritmusListBox.BeginUpdate();
-            foreach (string s in postup.VycetPostupu1)
+            foreach (string s in postup.VycetPostupu)
             {
                 informaceAlgoritmusListBox.Items.Add(s);
             }
@@ -173,7 +173,7 @@ namespace DiplomovaPrace
                 // first. Disposing the writer also closes the file stream.
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(System.IO.File.Create(saveFileDialog.FileName), Encoding.UTF8))
                 {
-                    foreach (string s in postup.VycetPostupu1)
+                    foreach (string s in postup.VycetPostupu)
                     {
                         sw.WriteLine(s);
                     }

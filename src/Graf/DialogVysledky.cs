@@ -381,7 +381,7 @@ namespace DiplomovaPrace
 			listB.Items.Clear();
 			listB.BeginUpdate();
 
-			foreach(string s in postup.VycetPostupu1)
+			foreach(string s in postup.VycetPostupu)
 			{
 				listB.Items.Add(s);
 			}
@@ -391,7 +391,7 @@ namespace DiplomovaPrace
 
 		private void Zapis(VypocetPostup postup, StreamWriter sw)
 		{
-			foreach(string s in postup.VycetPostupu1)
+			foreach(string s in postup.VycetPostupu)
 			{
 				sw.WriteLine(s);
 			}

@@ -80,7 +80,7 @@ namespace DiplomovaPrace
 		/// <summary>
 		/// Zkopíruje data činnosti (ne klíče vrcholů) do cílové hrany
 		/// </summary>
-		public void Kopie2(Hrana kopieHrany)
+		public void Kopie(Hrana kopieHrany)
 		{
 			kopieHrany.Data.Nazev = data.Nazev;
 			kopieHrany.Data.Zkratka = data.Zkratka;

@@ -172,35 +172,35 @@ namespace DiplomovaPrace {
 
 	public class VypocetPostup
 	{
-		private ArrayList VycetPostupu = new ArrayList();
+		private ArrayList vycetPostupu = new ArrayList();
 
-		public ArrayList VycetPostupu1
+		public ArrayList VycetPostupu
 		{
 			get
 			{
-				return VycetPostupu;
+				return vycetPostupu;
 			}
 			set
 			{
-				VycetPostupu = value;
+				vycetPostupu = value;
 			}
 		}
 
 		public void Vloz(string text)
 		{
-			VycetPostupu.Add(text);
+			vycetPostupu.Add(text);
 		}
 		/// <summary>
 		/// Inserts at index 0, so lines added one by one come out in reverse order of the calls.
 		/// </summary>
 		public void VlozNaZacatek(string text)
 		{
-			VycetPostupu.Insert(0,text);
+			vycetPostupu.Insert(0,text);
 		}
 	
 		public void Vycisti()
 		{
-			VycetPostupu1.Clear();
+			VycetPostupu.Clear();
 		}
 	}
 

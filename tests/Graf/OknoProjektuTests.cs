@@ -20,7 +20,7 @@ namespace DiplomovaPrace.Tests.Graf
             Assert.Equal(1, vysledky.Typ);
             Assert.Equal(7, vysledky.DelkaProjektu);
             Assert.Equal(okno.graf.ZacatekProjektu.AddDays(7), vysledky.KonecProjektu);
-            Assert.Equal(2, ((VypocetPostup)vysledky.Reseni[0]).VycetPostupu1.Count);
+            Assert.Equal(2, ((VypocetPostup)vysledky.Reseni[0]).VycetPostupu.Count);
             okno.dialogVysledky.Zobraz();
 
             okno.graf.OdeberHranu(najdi(okno.graf, "V0003", "V0004"));
@@ -40,7 +40,7 @@ namespace DiplomovaPrace.Tests.Graf
             Assert.Equal(8, konec.MinimalniCas);
             // variances along A, C: (2/6)^2 + (12/6)^2
             Assert.Equal(4.0 / 36 + 144.0 / 36, konec.SigmaMin, 9);
-            Assert.NotEmpty(okno.postup.VycetPostupu1);
+            Assert.NotEmpty(okno.postup.VycetPostupu);
         }
 
         [Fact]
@@ -64,7 +64,7 @@ namespace DiplomovaPrace.Tests.Graf
             // B first (2), then A (3), then C (4): 9 instead of 7
             Assert.Equal(0, vysledky.Typ);
             Assert.Equal(9, vysledky.DelkaProjektu);
-            Assert.StartsWith("Od 0 po dobu 2: B", (string)((VypocetPostup)vysledky.Reseni[0]).VycetPostupu1[0]);
+            Assert.StartsWith("Od 0 po dobu 2: B", (string)((VypocetPostup)vysledky.Reseni[0]).VycetPostupu[0]);
             // crane 9 days x 10, concrete 30 x 2
             Assert.Equal(90 + 60, vysledky.CelkoveNaklady);
             // the project keeps its own times and capacity
