@@ -514,6 +514,21 @@ namespace DiplomovaPrace
         /// have, and dummy activities keep any two arrows from sharing both end nodes. Returns 1
         /// when some activities can never be placed, and 0 otherwise.
         /// </summary>
+        /// <summary>
+        /// Puts the list back as it was when VytvorGraf began, each activity with the
+        /// predecessors it had then, for a list that VytvorGraf refuses.
+        /// </summary>
+        private void ObnovCinnosti(SeznamHran puvodni, List<ADTHrana[]> predchudci)
+        {
+            cinnosti.Clear();
+            for (int index = 0; index < puvodni.Count; index++)
+            {
+                Hrana h = (Hrana)puvodni[index];
+                h.Data.PoleHran = predchudci[index];
+                cinnosti.Add(h);
+            }
+        }
+
         private int VytvorGraf()
         {
             SeznamHran c = new SeznamHran();
@@ -595,12 +610,7 @@ namespace DiplomovaPrace
             // like a cycle.
             if (visited.Count == 0)
             {
-                cinnosti.Clear();
-                foreach (Hrana hrana in c)
-                {
-                    h = hrana;
-                    cinnosti.Add(h);
-                }
+                ObnovCinnosti(c, predchudci);
                 if (c.Count == 0) return 0;
                 MessageBox.Show("Graf není acyklický nebo není souvislý.");
                 return 1;
@@ -646,13 +656,7 @@ namespace DiplomovaPrace
                 if (nowVisit.Count == 0 && cinnosti.Count > 0)
                 {
                     MessageBox.Show("Graf není acyklický nebo není souvislý.");
-                    cinnosti.Clear();
-                    for (int index = 0; index < c.Count; index++)
-                    {
-                        h = (Hrana)c[index];
-                        h.Data.PoleHran = predchudci[index];
-                        cinnosti.Add(h);
-                    }
+                    ObnovCinnosti(c, predchudci);
                     return 1;
                 }    
                 while (nowVisit.Count > 0)
